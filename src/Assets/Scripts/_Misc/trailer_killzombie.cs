@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class trailer_killzombie : MonoBehaviour
+{
+    public virtual void Main ()
+    {
+    }
+}
