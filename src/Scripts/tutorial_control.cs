@@ -139,7 +139,7 @@ public virtual void  Awake (){
 		Stuff.location = "ruined_city";
 		Stuff.mission_type = "TUTORIAL";
 	
-		Stuff.zombie_onscreen = 2;
+		Stuff.zombies_onscreen = 2;
 		Stuff.snipers_onscreen = 1;
 		Stuff.vehicles_onscreen = 1;
 		Stuff.aircraft_onscreen = 0;

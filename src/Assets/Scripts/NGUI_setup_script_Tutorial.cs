@@ -44,7 +44,7 @@ public class NGUI_setup_script_Tutorial : MonoBehaviour {
 		normal_screen_height = 800;
 	}
 
-	public override void Awake (){
+	public virtual void Awake (){
 	}
 
 	public virtual IEnumerator SetupControls (){
@@ -87,6 +87,6 @@ public class NGUI_setup_script_Tutorial : MonoBehaviour {
 		crouch_button.position.y = Screen.height / 2 - crouch_height / 2 - Screen.height / 2 * Stuff.crouch_y_pos;
 	}
 
-	public override void Main (){
+	public virtual void Main (){
 	}
 }

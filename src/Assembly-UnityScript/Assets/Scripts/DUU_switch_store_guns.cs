@@ -33,7 +33,7 @@ public class DUU_switch_store_guns : MonoBehaviour {
 
 	public GameObject back_button_levelup;
 
-	public override void Start (){
+	public virtual void Start (){
 		smallguns_list = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_guns/UIPanel_store_smallguns");
 		longguns_list = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_guns/UIPanel_store_longguns");
 		melee_list = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_guns/UIPanel_store_melee");
@@ -51,7 +51,7 @@ public class DUU_switch_store_guns : MonoBehaviour {
 		back_button_levelup = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_guns/button_back_levelup");
 	}
 
-	public override void Update (){
+	public virtual void Update (){
 		if (!Stuff.back_button_set){
 			string backPanel = Stuff.store_back_button;
 			if (backPanel == "Panel_buttons_guns") {
@@ -397,6 +397,6 @@ public class DUU_switch_store_guns : MonoBehaviour {
 		}
 	}
 
-	public override void Main (){
+	public virtual void Main (){
 	}
 }

@@ -18,18 +18,18 @@ public class Daily_Mission_Selector : MonoBehaviour {
 
 	public DailyMissions_Generator DM_generator;
 
-	public override void Awake (){
+	public virtual void Awake (){
 		title = ((UILabel)(GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_title").GetComponent(typeof(UILabel))));
 		description = ((UILabel)(GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_description").GetComponent(typeof(UILabel))));
 		button_label = ((UILabel)(transform.Find("Label").GetComponent(typeof(UILabel))));
 		DM_generator = ((DailyMissions_Generator)(GameObject.Find("DailyMissions").GetComponent(typeof(DailyMissions_Generator))));
 	}
 
-	public override void Start (){
+	public virtual void Start (){
 		mission_ID = UnityBuiltins.parseInt(button_label.text) - 1;
 	}
 
-	public override void OnClick (){
+	public virtual void OnClick (){
 		Stuff.location = Stuff.daily_location_array[mission_ID];
 		string missionType = DM_generator.type_mission[mission_ID];
 		if (missionType == "ATTACK") {
@@ -68,7 +68,7 @@ public class Daily_Mission_Selector : MonoBehaviour {
 		Stuff.difficulty = DM_generator.difficulty_mission[mission_ID];
 		Stuff.xp_reward = DM_generator.xp_reward_mission[mission_ID];
 		Stuff.cash_reward = DM_generator.cash_reward_mission[mission_ID];
-		Stuff.zombie_onscreen = DM_generator.zombie_onscreen_mission[mission_ID];
+		Stuff.zombies_onscreen = DM_generator.zombie_onscreen_mission[mission_ID];
 		Stuff.snipers_onscreen = DM_generator.sniper_onscreen_mission[mission_ID];
 		Stuff.zombie_1 = DM_generator.zombie_1_mission[mission_ID];
 		Stuff.zombie_2 = DM_generator.zombie_2_mission[mission_ID];
@@ -92,6 +92,6 @@ public class Daily_Mission_Selector : MonoBehaviour {
 		Stuff.mission_decline_to = "dailymissions";
 	}
 
-	public override void Main (){
+	public virtual void Main (){
 	}
 }

@@ -16,7 +16,7 @@ public class FPS_ngui_bar : MonoBehaviour {
 		updateInterval = 0.5f;
 	}
 
-	public override void Start (){
+	public virtual void Start (){
 		timeleft = updateInterval;
 		int startWidth = 75;
 		Vector3 startScale = transform.localScale;
@@ -26,7 +26,7 @@ public class FPS_ngui_bar : MonoBehaviour {
 		transform.localScale = (appliedStartScale = startScale);
 	}
 
-	public override void Update (){
+	public virtual void Update (){
 		timeleft -= Time.deltaTime;
 		accum += Time.timeScale / Time.deltaTime;
 		frames++;
@@ -51,6 +51,6 @@ public class FPS_ngui_bar : MonoBehaviour {
 		}
 	}
 
-	public override void Main (){
+	public virtual void Main (){
 	}
 }

@@ -26,11 +26,11 @@ public class Location_Array_list : MonoBehaviour {
 
 	public bool hard_mission_found;
 
-	public override void Awake (){
+	public virtual void Awake (){
 		MG = ((_Mission_Generator_ZO)(GameObject.Find("MISSION_GENERATOR").GetComponent(typeof(_Mission_Generator_ZO))));
 	}
 
-	public override void Start (){
+	public virtual void Start (){
 		for (i = 0; i < missions_shown; i++)
 		{
 			while (true)
@@ -78,6 +78,6 @@ public class Location_Array_list : MonoBehaviour {
 		yield return null;
 	}
 
-	public override void Main (){
+	public virtual void Main (){
 	}
 }

@@ -33,9 +33,9 @@ public class NGUI_setup_script : MonoBehaviour {
 		normal_screen_height = 800;
 	}
 
-	public override void Awake (){
+	public virtual void Awake (){
 	}
 
-	public override void Main (){
+	public virtual void Main (){
 	}
 }

@@ -47,7 +47,7 @@ public class load_ad_ES1 : MonoBehaviour
                 Stuff.show_ad_counter = 0;
         }
         if ((Stuff.show_ad_counter == 1) && (Stuff.mg_bin_array[1] != 73896123) && (Stuff.mg_bin_array[1] != 7123)
-            && (Stuff.is_LevelUp == false))
+            && (Stuff.is_levelup == false))
         {
             Stuff.ad_shown = true;
             Stuff.show_ad_counter++;

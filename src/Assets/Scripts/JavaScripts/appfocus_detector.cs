@@ -6,7 +6,7 @@ using System;
 public class appfocus_detector : MonoBehaviour {
 	
 	public int memory_money;
-	public ChaChing chaChing;
+	public money_gold_earn_animator_ZO chaChing;
 	
 	public appfocus_detector () {
 	}
@@ -33,7 +33,7 @@ public class appfocus_detector : MonoBehaviour {
 					Stuff.mg_player_array[10] = (Stuff.mg_bin_array[5] - 15987) / 7 + 5000;
 					Stuff.mg_bin_array[4] = ((Stuff.mg_bin_array[5] - 15987) / 7 + 5000 + 1283) * 9;
 					Stuff.mg_bin_array[5] = ((memory_money / 9 - 1283) + 5000) * 7 + 15987;
-					chaChing.PlayChaChing();
+					chaChing.StartCoroutine(chaChing.PlayChaChing());
 					MasterSave.Save();
 					
 				}

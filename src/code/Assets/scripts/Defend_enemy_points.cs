@@ -53,7 +53,7 @@ public class Defend_enemy_points : MonoBehaviour
 		float num2 = (float)(val.x = num);
 		Vector3 val2;
 		((Component)this).transform.localScale = (val2 = val);
-		((UILabel)this.label).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)UnityBuiltins.parseInt(Stuff.current_enemy_points), (object)"/"), (object)Stuff.enemy_win_points);
+		((UILabel)this.label).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)UnityBuiltins.parseInt(Stuff.current_enemy_points), "/"), (object)Stuff.enemy_win_points);
 		if (Stuff.defend_last_enemy && Stuff.current_enemy_points < Stuff.enemy_win_points && !Stuff.mission_failed)
 		{
 			Stuff.mission_complete = true;

@@ -39,7 +39,7 @@ public class FPS_counter : MonoBehaviour
 		this.frames = (int)((int)this.frames + 1);
 		if ((float)this.timeleft <= 0)
 		{
-			((GUIText)((Component)this).guiText).text = RuntimeServices.op_Addition((object)string.Empty, (object)((float)this.accum / (int)this.frames).ToString("f2"));
+			((GUIText)((Component)this).guiText).text = RuntimeServices.op_Addition(string.Empty, (object)((float)this.accum / (int)this.frames).ToString("f2"));
 			this.timeleft = (float)this.updateInterval;
 			this.accum = 0;
 			this.frames = 0;

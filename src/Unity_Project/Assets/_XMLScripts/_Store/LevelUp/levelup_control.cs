@@ -17,9 +17,9 @@ public class levelup_control : MonoBehaviour {
 
 	// Use this for initialization
 	public virtual void Start () {
-        if (Stuff.is_LevelUp)
+        if (Stuff.is_levelup)
         {
-            Stuff.is_LevelUp = false;
+            Stuff.is_levelup = false;
             StartCoroutine(ShowLevelup_Item());
         }
     }

@@ -1,0 +1,37 @@
+// The objects of each scene, as the saved Unity scenes would hold them: only those the scripts look up or are wired to.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	public static bool Build(string scene)
+	{
+		switch (scene)
+		{
+			case Host.FirstScene: Splash(); return true;
+			case "title_screen": Title(); return true;
+			default: return false;
+		}
+	}
+
+	// The first scene: picks the language, loads the saved game and the item database, starts the music.
+	static void Splash()
+	{
+		Host.Make("load_warmap", "load_warmap", "load_files_gamestart_ZO", "_itemDB_init");
+		Host.Make("title_image", "title_image_scale");
+		Host.Make("UI_Root/Camera/Anchor/localization", "localization_splashscreen");
+		Host.Make("MusicPlayer", "AudioSource", "music_player");
+		Host.Make("_SuperSpawner", "spawner_global");
+	}
+
+	static void Title()
+	{
+		Host.Make("title_screen", "load_warmap_screen");
+		Host.Make("UI_Root/Camera/Anchor/localization", "localization_titlescreen");
+	}
+
+	// The game's prefabs, by the name Resources.Load asks for; null for a blank placeholder.
+	public static GameObject Prefab(string name)
+	{
+		return null;
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class PlayerHealth : MonoBehaviour
+{
+	public float health = 100f;
+	public float maxHealth = 100f;
+	public float armor_hitpoints;
+	public float armor_max = 100f;
+	public float helmet_hitpoints;
+	public float helmet_max = 100f;
+	public bool dead;
+	public bool frozen;
+	public bool Missile_Attack;
+	public float damage_taken;
+	public float hit_marker_time = -1f;
+
+	public virtual void Update()
+	{
+		if (health <= 0 && !dead)
+		{
+			health = 0;
+			dead = true;
+		}
+	}
+
+	// sent by EnemyAttack_melee, DogAttack and BirdAttack: { damage, false }; armour, then helmet, then health take it
+	public virtual void ApplyDamagetoPlayer(object[] Arr)
+	{
+		if (dead || frozen || Stuff.mission_complete)
+		{
+			return;
+		}
+		damage_taken = Convert.ToSingle(Arr[0]);
+		float absorbed = Mathf.Min(armor_hitpoints, damage_taken);
+		armor_hitpoints -= absorbed;
+		damage_taken -= absorbed;
+		absorbed = Mathf.Min(helmet_hitpoints, damage_taken);
+		helmet_hitpoints -= absorbed;
+		damage_taken -= absorbed;
+		health = Mathf.Max(0f, health - damage_taken);
+		if (health <= 0)
+		{
+			dead = true;
+		}
+	}
+
+	// the revive button: back to full health; level_INIT.MissileAttack then takes the 5 gold and clears the zombies around
+	public virtual void Revive()
+	{
+		dead = false;
+		health = maxHealth;
+		Missile_Attack = true;
+	}
+
+	public virtual void Freeze()
+	{
+		SetFrozen(true);
+	}
+
+	public virtual void UnFreeze()
+	{
+		SetFrozen(false);
+	}
+
+	public virtual void SetFrozen(bool state)
+	{
+		frozen = state;
+		Behaviour mover = GetComponent("DemoFppCharaJS") as Behaviour;
+		if ((bool)mover)
+		{
+			mover.enabled = !state;
+		}
+		mover = GetComponent("CharacterMotor") as Behaviour;
+		if ((bool)mover)
+		{
+			mover.enabled = !state;
+		}
+	}
+
+	// broadcast to the player when a bullet of his hits an enemy: the hit marker
+	public virtual void HitEffect()
+	{
+		hit_marker_time = Time.time;
+	}
+}
