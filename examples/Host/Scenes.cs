@@ -9,7 +9,11 @@ public static partial class Scenes
 		{
 			case Host.FirstScene: Splash(); return true;
 			case "title_screen": Title(); return true;
-			default: return false;
+			case "war_map": WarMap(); return true;
+			case "mission_pre_loader": MissionPreLoader(); return true;
+			case "mission_loader": MissionLoader(); return true;
+			case "tutorial": Tutorial(); return true;
+			default: return Mission(scene);
 		}
 	}
 
@@ -29,9 +33,22 @@ public static partial class Scenes
 		Host.Make("UI_Root/Camera/Anchor/localization", "localization_titlescreen");
 	}
 
+	// The war map and its panels (map and missions, store, bank, loadout, stats and settings, level up, social, daily missions).
+	static void WarMap()
+	{
+		WarMapMissions();
+		WarMapStore();
+		WarMapBank();
+		WarMapLoadout();
+		WarMapLevelUp();
+		WarMapSocial();
+		WarMapDaily();
+		WarMapTour();
+	}
+
 	// The game's prefabs, by the name Resources.Load asks for; null for a blank placeholder.
 	public static GameObject Prefab(string name)
 	{
-		return null;
+		return EnemyPrefab(name);
 	}
 }

@@ -121,13 +121,9 @@ public class iTween : MonoBehaviour
 		if (type == "scale") transform.localScale = Vector3.Lerp(fromV, toV, e);
 		else if (type == "move")
 		{
-			Vector3 pos = PathPoint(e);
-			if (args["orienttopath"] is bool o && o)
-			{
-				Vector3 ahead = PathPoint(Mathf.Min(1f, e + lookAhead));
-				if (ahead != pos) transform.LookAt(ahead);
-			}
+			Vector3 pos = PathPoint(e), ahead = PathPoint(Mathf.Min(1f, e + lookAhead));
 			transform.position = pos;
+			if (args["orienttopath"] is bool o && o && ahead != pos) transform.LookAt(ahead);
 		}
 		else if (type == "fade")
 		{

@@ -38,7 +38,6 @@ public class Stuff
 	public static bool inventory_button_clicked;
 	public static bool inventory_item_selected;
 	public static bool is_daily_mission;
-	public static bool is_LevelUp;
 	public static bool is_levelup;
 	public static bool just_booted_up = true;
 	public static bool language_has_changed;
@@ -177,7 +176,6 @@ public class Stuff
 	public static int zombie_color_4;
 	public static int zombie_color_5;
 	public static int zombie_color_6;
-	public static int zombie_onscreen;
 	public static int zombie_prespawn_amount;
 	public static int zombies_onscreen;
 	public static float adjusted_player_speed;

@@ -1,0 +1,7 @@
+// Scene objects: LevelUp.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static void WarMapLevelUp() { }
+}

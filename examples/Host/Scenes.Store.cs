@@ -1,0 +1,7 @@
+// Scene objects: Store.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static void WarMapStore() { }
+}
