@@ -4,6 +4,8 @@ using UnityEngine;
 public static partial class Scenes
 {
 	const string DailyPanel = "UI_Root/Camera/Anchor/Window_Root/Panel_dailymissions";
+	// the daily missions' scenes (Enemy Strike names), built with the plain mission layout of the level_* scenes (Mission)
+	static readonly string[] DailyScenes = { "airbase", "walled_city", "alley", "ruined_city", "future_city", "desertbase", "snowbase" };
 
 	static void WarMapDaily()
 	{

@@ -31,11 +31,13 @@ public static partial class Scenes
 	{
 		Host.Make("title_screen", "load_warmap_screen");
 		Host.Make("UI_Root/Camera/Anchor/localization", "localization_titlescreen");
+		TitleSocial();
 	}
 
 	// The war map and its panels (map and missions, store, bank, loadout, stats and settings, level up, social, daily missions).
 	static void WarMap()
 	{
+		WarMapTour();
 		WarMapMissions();
 		WarMapStore();
 		WarMapBank();
@@ -43,7 +45,6 @@ public static partial class Scenes
 		WarMapLevelUp();
 		WarMapSocial();
 		WarMapDaily();
-		WarMapTour();
 	}
 
 	// The game's prefabs, by the name Resources.Load asks for; null for a blank placeholder.

@@ -23,7 +23,7 @@ public class itemDB
 	public static int[] weight = new int[92];
 	public static float[] reloadspeed = new float[92];
 	public static int[] healthboost = new int[92];
-	public static int[] speedboost = new int[92];
-	public static int[] reloadboost = new int[92];
-	public static int[] accuracyboost = new int[92];
+	public static float[] speedboost = new float[92];
+	public static float[] reloadboost = new float[92];
+	public static float[] accuracyboost = new float[92];
 }

@@ -24,6 +24,7 @@ public class mission_end_achievement_checker : MonoBehaviour
         achievement_banner_1.SetActiveRecursively(false);
         achievement_banner_2.SetActiveRecursively(false);
         achievement_banner_3.SetActiveRecursively(false);
+        ShowAchievements();
     }
 
     public virtual void ShowAchievements()

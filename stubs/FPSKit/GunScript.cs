@@ -1,4 +1,4 @@
-// Stand-in for FPS Constructor's GunScript: while the "Fire1" input item is held it fires one shot every fireRate seconds, spending ammoLeft and ray-casting `range` ahead; it reloads from the spare rounds in `clips` over reloadTime when empty or on "Reload".
+// Stand-in for FPS Constructor's GunScript: while the "Fire1" input item is held it fires one shot every fireRate seconds, spending ammoLeft and ray-casting `range` ahead; it reloads from the spare rounds in `clips` over reloadTime when empty or on "Reload"; the active gun shows "ammoLeft/clips" on its ammoDisplay label.
 using UnityEngine;
 
 public class GunScript : MonoBehaviour
@@ -15,6 +15,7 @@ public class GunScript : MonoBehaviour
 	public float aimSpread = 0.05f;
 	public bool reloading;
 	public int shotsFired;
+	public UILabel ammoDisplay;
 	float cooldown, reloadLeft;
 
 	void Update()
@@ -41,6 +42,8 @@ public class GunScript : MonoBehaviour
 		}
 		else if (cooldown < 0f) cooldown = 0f;
 	}
+
+	void LateUpdate() { if (ammoDisplay != null) ammoDisplay.text = ammoLeft + "/" + clips; }
 
 	// One shot along this weapon's forward: the nearest thing in range, other than the shooter, gets ApplyDamage(damage, fromPlayer: true).
 	void Fire()

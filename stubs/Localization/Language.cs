@@ -36,8 +36,9 @@ public static class Language
 			current = c;
 	}
 
-	// The strings file has English only; other languages fall back to it.
-	public static string[] GetLanguages() { return new[] { "EN" }; }
+	// The languages the game's scripts pick and treat apart (own fonts, ZH_CN that change_language_button skips), at most the ten
+	// its array holds; the strings file has English only, so their texts fall back to it.
+	public static string[] GetLanguages() { return new[] { "EN", "ZH", "ZH_CN", "FR", "DE", "ID", "JA", "KO", "RU", "TH" }; }
 
 	static string FindFile()
 	{

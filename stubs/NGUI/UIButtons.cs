@@ -1,4 +1,4 @@
-// Stand-in for NGUI 2.x button helpers (UIButtonScale; the project's renamed UIButtonPlayAnimation copies _ZO and _DUU).
+// Stand-in for NGUI 2.x button helpers (UIButtonScale, UIButtonMessage; the project's renamed UIButtonPlayAnimation copies _ZO and _DUU).
 using UnityEngine;
 
 public class UIButtonScale : MonoBehaviour
@@ -28,11 +28,14 @@ public class UIButtonPlayAnimation_ZO : MonoBehaviour
 {
 	public Animation target;
 	public string clipName;
+	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled as it slides in, disabled once out
 
 	void OnClick()
 	{
 		if (target == null) return;
+		if (enableThenPlay) target.gameObject.SetActive(true);
 		if (string.IsNullOrEmpty(clipName)) target.Play(); else target.Play(clipName);
+		if (disableWhenFinished) target.gameObject.SetActive(false);
 	}
 }
 
@@ -40,10 +43,25 @@ public class UIButtonPlayAnimation_DUU : MonoBehaviour
 {
 	public Animation target;
 	public string clipName;
+	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled as it slides in, disabled once out
 
 	void OnClick()
 	{
 		if (target == null) return;
+		if (enableThenPlay) target.gameObject.SetActive(true);
 		if (string.IsNullOrEmpty(clipName)) target.Play(); else target.Play(clipName);
+		if (disableWhenFinished) target.gameObject.SetActive(false);
+	}
+}
+
+// NGUI's UIButtonMessage: a click sends functionName to target (this object if none), as a scene wires a button to another object's method.
+public class UIButtonMessage : MonoBehaviour
+{
+	public GameObject target;
+	public string functionName;
+
+	void OnClick()
+	{
+		if (!string.IsNullOrEmpty(functionName)) (target != null ? target : gameObject).SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
 	}
 }

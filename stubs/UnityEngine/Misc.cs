@@ -158,9 +158,20 @@ namespace UnityEngine
 		}
 	}
 
-	// a real HTTP request on a background task; a coroutine yielding it waits until isDone
+	// a real HTTP request on a background task; a coroutine yielding it waits until isDone.
+	// The setting ZO_WWW_HOSTS ("name=host:port,...", like a hosts file) sends a named host's requests to another address, e.g. this machine.
 	public class WWW : IDisposable
 	{
+		static string Route(string url)
+		{
+			foreach (string pair in (Environment.GetEnvironmentVariable("ZO_WWW_HOSTS") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] p = pair.Split('=');
+				if (p.Length == 2 && Uri.TryCreate(url, UriKind.Absolute, out Uri u) && u.Host == p[0].Trim())
+					return u.Scheme + "://" + p[1].Trim() + u.PathAndQuery;
+			}
+			return url;
+		}
 		static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(15) };
 		volatile bool done;
 		string err;
@@ -177,7 +188,7 @@ namespace UnityEngine
 			{
 				try
 				{
-					var req = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
+					var req = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, Route(url));
 					if (postData != null) { req.Content = new ByteArrayContent(postData); req.Content.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded"); }
 					if (headers != null) foreach (var h in headers) req.Headers.TryAddWithoutValidation(h.Key, h.Value);
 					using (HttpResponseMessage resp = await http.SendAsync(req))

@@ -104,7 +104,7 @@ public class iTween : MonoBehaviour
 		elapsed += Time.deltaTime;
 		if (elapsed < delay) return;
 		if (!begun) Begin();
-		float t = time > 0f ? Mathf.Clamp01((elapsed - delay) / time) : 1f;
+		float t = time > 0f ? Mathf.Clamp01((elapsed - delay) / time + 1e-5f) : 1f; // frame steps add up to a hair under the time
 		Apply(Ease(t));
 		if (t >= 1f) Complete();
 	}

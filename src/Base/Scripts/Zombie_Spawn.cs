@@ -5,14 +5,18 @@ using UnityEngine;
 [Serializable]
 public class Zombie_Spawn : MonoBehaviour
 {
+	[HideInInspector]
 	public GameObject[] spawn_point = new GameObject[40];
+	[HideInInspector]
 	public spawn_point_switch[] spawn_point_switch = new spawn_point_switch[40];
 	public int total_spawn_points;
 	public float time_wait = 1f;
 	public float time_wait_count;
 	public bool prespawned;
 	public bool boss_spawned;
+	[HideInInspector]
 	public Zombie_Count zombiecount;
+	[HideInInspector]
 	public spawner_global spawnerglobal;
 	private List<Zombie_Brain> alive = new List<Zombie_Brain>();
 

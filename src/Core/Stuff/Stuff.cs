@@ -99,7 +99,7 @@ public class Stuff
 	public static int ad_view_count;
 	public static int aircraft_onscreen;
 	public static int angry_ratio;
-	public static int animate_star;
+	public static int animate_star = -1; // -1: no purchase to animate (upgrade_animation plays 0..5)
 	public static int bird_amount;
 	public static int boss_current_health;
 	public static int boss_health;

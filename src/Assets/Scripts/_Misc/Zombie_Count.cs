@@ -23,12 +23,16 @@ public class Zombie_Count : MonoBehaviour
 	public int level_money_earned;
 	public int level_xp;
 
+	[HideInInspector]
 	public GameObject[] random_position = new GameObject[40];
 	public bool[] random_position_switch = new bool[40];
 	public int random_position_totalsize;
 
+	[HideInInspector]
 	public Transform rescue_soldier_1;
+	[HideInInspector]
 	public Transform rescue_soldier_2;
+	[HideInInspector]
 	public Transform rescue_soldier_3;
 	public int rescue_soldier_amount;
 
@@ -54,6 +58,7 @@ public class Zombie_Count : MonoBehaviour
 	public bool Tutorial_4thzombie_dead;
 	public int times_grenadebutton_clicked;
 
+	[HideInInspector]
 	public Transform player;
 
 	public virtual void Start()

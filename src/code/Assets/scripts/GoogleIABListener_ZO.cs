@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // Listens to the billing plugin (GoogleIAB) for GoogleIAB_initialize_JS: billing support, the purchases a query finds
-// (consumables to consume, permanent packs to mark owned: Stuff.equip[60..69] = 10) and consumed purchases.
+// (consumables to consume, permanent packs to mark owned: Stuff.equip[60..69] = 10, with a receipt for a new one) and consumed purchases.
 // Must be awake before GoogleIAB_initialize_JS calls GoogleIAB.init.
 [Serializable]
 public class GoogleIABListener_ZO : MonoBehaviour
@@ -41,6 +41,10 @@ public class GoogleIABListener_ZO : MonoBehaviour
 			int pack = Array.IndexOf(Stuff.permenant_packs, sku);
 			if (pack >= 0 && pack < 10)
 			{
+				if (Stuff.equip[60 + pack] != 10)
+				{
+					Stuff.show_receipt = sku;
+				}
 				Stuff.equip[60 + pack] = 10;
 			}
 			if (Array.IndexOf(Stuff.skus, sku) >= 0)

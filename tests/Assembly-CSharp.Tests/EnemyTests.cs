@@ -1,0 +1,202 @@
+// In-mission enemy jobs: spawning, zombie attacks, kills, the mission objectives and the radio.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class EnemyTests
+{
+	// A mission as the map's panel sets it up (the generator loads the zombie kinds by name), opened from the loader.
+	static void Enter(string type, int total = 5, int onscreen = 3, System.Action kit = null)
+	{
+		Game.New();
+		if (kit != null) kit();
+		Stuff.items_list[2] = "s0";
+		Stuff.items_check[2] = "357174";
+		Stuff.weapons_equipped[0] = "3454370";
+		Stuff.weapon_ammo[2] = 60;
+		Stuff.location = "level_sewer_A";
+		Stuff.mission_type = type;
+		Stuff.total_enemies = total;
+		Stuff.zombies_onscreen = onscreen;
+		Stuff.speed_type = 2;
+		Stuff.time = 120;
+		Stuff.volume_voice = 1;
+		Stuff.subtitles_on = true;
+		Stuff.zombie_1 = Stuff.zombie_1 ?? (GameObject)Resources.Load("zombie_00_female_casual");
+		Application.LoadLevel(Stuff.location);
+		Host.Wait(0.1f);
+	}
+
+	static GameObject[] Zombies() { return GameObject.FindGameObjectsWithTag("Enemy").Where(z => !z.GetComponent<Zombie_Brain>().is_dead).ToArray(); }
+	static Transform Player { get { return GameObject.Find("Player").transform; } }
+	static Zombie_Count Count { get { return GameObject.Find("_SuperSpawner").GetComponent<Zombie_Count>(); } }
+
+	// Waits until a zombie comes within reach (or the time is up).
+	static GameObject Reach(float reach = 2f, float seconds = 30f)
+	{
+		for (float t = 0; t < seconds; t += 0.2f)
+		{
+			GameObject z = Zombies().FirstOrDefault(g => Vector3.Distance(g.transform.position, Player.position) < reach);
+			if (z != null) return z;
+			Host.Wait(0.2f);
+		}
+		return null;
+	}
+
+	// The player keeps his gun on a part of the zombie (as his drag on the aim zone would) and fires until it falls.
+	static void Shoot(GameObject zombie, string part)
+	{
+		DemoFppCharaJS chara = Player.GetComponent<DemoFppCharaJS>();
+		for (int i = 0; i < 40 && !zombie.GetComponent<Zombie_Brain>().is_dead; i++)
+		{
+			Transform gun = Object.FindObjectsOfType(typeof(GunScript)).Cast<GunScript>().First(g => g.gameObject.activeInHierarchy && g.transform.root == Player).transform;
+			Vector3 d = zombie.transform.Find(part).position - gun.position;
+			chara.aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
+			chara.aimVert = -Mathf.Atan2(d.y, new Vector2(d.x, d.z).magnitude) * Mathf.Rad2Deg;
+			Host.Wait(0.2f);
+			Host.Hold("Manager/InputManager/Fire", 0.2f);
+		}
+	}
+
+	[Fact]
+	public void ZombiesSpawnAtSpawnPointsUpToOnScreenAndTotal()
+	{
+		Enter("ATTACK", total: 5, onscreen: 3);
+		Host.Wait(3.5f);
+		Assert.Empty(Zombies());
+		Host.Wait(4f);
+		GameObject[] first = Zombies();
+		Assert.Equal(3, first.Length);
+		Assert.All(first, z => Assert.InRange(Vector3.Distance(z.transform.position, Vector3.zero), 25f, 35.1f));
+		foreach (GameObject z in first) z.SendMessageUpwards("ApplyDamage", new object[] { 1000f, true });
+		Host.Wait(5f);
+		Assert.Equal(2, Zombies().Length);
+		Assert.Equal(5, Stuff.total_enemy_spawns);
+	}
+
+	[Fact]
+	public void ZombieInReachHitsArmorFirstAndKnocksPlayerBack()
+	{
+		Enter("ATTACK", total: 1, onscreen: 1);
+		PlayerHealth health = Player.GetComponent<PlayerHealth>();
+		health.armor_hitpoints = 15;
+		Assert.NotNull(Reach());
+		Host.Wait(3.5f);
+		Assert.Equal(0f, health.armor_hitpoints);
+		Assert.InRange(health.health, 1f, 99f);
+		Assert.NotEqual(Vector3.zero, Player.GetComponent<ImpactReceiver>().impact);
+	}
+
+	[Fact]
+	public void DogsBitePukersSpitAndBirdsSwoop()
+	{
+		foreach (string kind in new[] { "zombie_20_dog_A", "zombie_16_puker_female_sport" })
+		{
+			Enter("ATTACK", total: 1, onscreen: 1, kit: () => Stuff.zombie_1 = (GameObject)Resources.Load(kind));
+			Assert.NotNull(Reach());
+			Host.Wait(3f);
+			Assert.InRange(Player.GetComponent<PlayerHealth>().health, 1f, 99f);
+		}
+		Assert.NotNull(GameObject.Find("puke_splash(Clone)"));
+		Enter("ATTACK", onscreen: 0);
+		GameObject.Find("BirdFlock/bird_0").transform.position = Player.position + new Vector3(0, 1, 0);
+		Host.Wait(0.1f);
+		Assert.Equal(95f, Player.GetComponent<PlayerHealth>().health);
+	}
+
+	[Fact]
+	public void ShotsKillZombiesAndHeadShotsCountUntilMissionIsComplete()
+	{
+		Enter("ATTACK", total: 2, onscreen: 1);
+		GameObject z = Reach(12f);
+		Shoot(z, "head");
+		Assert.True(z.GetComponent<Zombie_Brain>().is_dead);
+		Assert.Equal(1, Count.level_kills);
+		Assert.Equal(1, Count.level_headshots);
+		Assert.Equal(10, Count.level_xp);
+		Assert.Equal(5, Count.level_money_earned);
+		Assert.Contains("Panel_zcounter/Button_zcounter/Label_counter: 1/2", Host.Show());
+		z = Reach();
+		Shoot(z, "hand_L");
+		Assert.Equal(2, Count.level_kills);
+		Assert.Equal(1, Count.level_headshots);
+		Assert.True(Stuff.mission_complete);
+	}
+
+	static void Walk(Vector3 to)
+	{
+		Vector3 d = to - Player.position;
+		Player.GetComponent<DemoFppCharaJS>().aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
+		Host.Wait(0.5f);
+		Host.Hold("Control_Freak/CONTROL-FREAK/walk", new Vector2(d.x, d.z).magnitude / 3.7f + 0.5f);
+	}
+
+	[Fact]
+	public void GatherSuppliesAreCarriedToTheDump()
+	{
+		Enter("GATHER", kit: () => { Stuff.gather_pickups_goal = 1; Stuff.gather_type = "FOOD"; });
+		Host.Wait(0.5f);
+		GameObject food = GameObject.Find("gather_food(Clone)");
+		Walk(food.transform.position);
+		Assert.True(Stuff.gather_is_carrying_pickup);
+		Walk(GameObject.Find("gather_dump(Clone)").transform.position);
+		Assert.Equal(1, Stuff.gather_pickups_received);
+		Host.Wait(0.5f);
+		Assert.True(Stuff.mission_complete);
+	}
+
+	[Fact]
+	public void DefendTargetLosesHealthToZombiesAndMissionFailsWhenItFalls()
+	{
+		Enter("DEFEND", onscreen: 2, kit: () => Stuff.defendtarget_sethealth = 30);
+		GameObject target = GameObject.Find(Count.selected_defend_target);
+		Assert.Equal(target.transform.Find("defend_player_pos").position, Player.position);
+		defend_target_health health = target.GetComponent<defend_target_health>();
+		for (int i = 0; i < 120 && !Stuff.mission_failed; i++) Host.Wait(0.5f);
+		Assert.Equal(0f, health.health);
+		Assert.True(Stuff.defendtarget_25health);
+		Assert.True(Stuff.mission_failed);
+	}
+
+	[Fact]
+	public void RescueSoldierTakesZombieHits()
+	{
+		Enter("RESCUE", onscreen: 4);
+		for (int i = 0; i < 120 && !Stuff.soldier_first_hit; i++) Host.Wait(0.5f);
+		Assert.True(Stuff.soldier_first_hit);
+		Assert.InRange(Stuff.hurt_soldier_1_hitpoints, 0f, 99f);
+	}
+
+	[Fact]
+	public void SniperLooksAtTheCarThatZombiesGoFor()
+	{
+		Enter("SNIPER", onscreen: 1);
+		Host.Wait(1f);
+		Transform car = GameObject.Find("red_car(Clone)").transform;
+		DemoFppCharaJS chara = Player.GetComponent<DemoFppCharaJS>();
+		Vector3 d = car.position - Player.position;
+		Assert.Equal(Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg, Mathf.DeltaAngle(0, chara.aimHorz), 1);
+		Assert.True(chara.aimVert > 0);
+		Host.Wait(5f);
+		Assert.NotEmpty(Zombies());
+		Assert.All(Zombies(), z => Assert.Same(car, z.GetComponent<Zombie_Brain>().target));
+	}
+
+	[Fact]
+	public void RadioGivesIntroAndLowHealthAdviceWithSubtitles()
+	{
+		Enter("ATTACK", onscreen: 0);
+		Host.Wait(1.6f);
+		AudioSource radio = GameObject.Find("Radio").audio;
+		string[] intros = { "SUBTITLES_WAVE_LETSHAVE", "SUBTITLE_LETSDOTHIS", "SUBTITLE_LOCKLOAD", "SUBTITLES_WAVE_ZOMBIEHUNT", "SUBTITLES_WAVE_KICKBUTT" };
+		Assert.Contains(GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text, intros.Select(Language.Get));
+		Assert.True(radio.isPlaying);
+		Assert.Equal(Stuff.volume_voice, radio.volume);
+		Host.Wait(8f);
+		Player.SendMessage("ApplyDamagetoPlayer", new object[] { 60f, false });
+		Host.Wait(0.5f);
+		Assert.Contains("Panel/Subtitle: " + Language.Get("SUBTITLES_ADVICE_HEALTHLOW"), Host.Show());
+		Host.Wait(4f);
+		Assert.DoesNotContain("Panel/Subtitle: " + Language.Get("SUBTITLES_ADVICE_HEALTHLOW"), Host.Show());
+	}
+}

@@ -1,0 +1,154 @@
+// Tutorial jobs: the guided first mission, its pause/exit/skip, the Enemy Strike tutorial, the war-map tour.
+using UnityEngine;
+using Xunit;
+
+public class TutorialTests
+{
+	const string Hud = "NGUI_root/Camera/Anchor/";
+
+	static string Subtitle() { return GameObject.Find(Hud + "Panel/Subtitle").GetComponent<UILabel>().text; }
+	static string Tour() { return GameObject.Find("Tutorial_warmap/subtitle").GetComponent<UILabel>().text; }
+	static TouchController Controls() { return GameObject.Find("Control_Freak/CONTROL-FREAK").GetComponent<TouchController>(); }
+
+	// a finger dragged px pixels right on the aim side of the screen
+	static void Look(float px)
+	{
+		TouchZone zone = Controls().GetZone(3);
+		zone.Press(true, new Vector2(900, 360));
+		Host.Wait(0.1f);
+		zone.MoveTo(new Vector2(900 + px, 360));
+		Host.Wait(0.5f);
+		zone.Press(false);
+	}
+
+	// the walk stick pushed ahead (3.7 m/s) and the fire button held, as the host holds them
+	static void Walk(float metres) { Host.Hold("Control_Freak/CONTROL-FREAK/stick0", metres / 3.7f); }
+	static void Fire(float seconds) { Host.Hold("Manager/InputManager/Fire1", seconds); }
+
+	[Fact]
+	public void GuidedFirstMissionRunsItsStepsAndGivesTheStarterKit()
+	{
+		Game.New();
+		Host.Wait(5.1f);
+		Assert.Equal("tutorial", Application.loadedLevelName);
+		Host.Wait(8f);
+		Assert.Equal(Language.Get("TUTORIAL_MEDKIT"), Subtitle());
+		Assert.Equal(5000, Stuff.mg_bin_array[4] / 9 - 1283);
+		Assert.Equal(5000, (Stuff.mg_bin_array[5] - 15987) / 7);
+		Host.Click(Hud + "Panel_equipment/button0");
+		Host.Wait(6f);
+		Assert.Equal(Language.Get("TUTORIAL_DRAGRIGHT"), Subtitle());
+		Look(45);
+		Host.Wait(4.5f);
+		Assert.Equal(Language.Get("TUTORIAL_USELEFT"), Subtitle());
+		Walk(3.5f);
+		Host.Wait(3f);
+		Assert.Equal(Language.Get("TUTORIAL_BUTTON180"), Subtitle());
+		Host.Click(Hud + "Panel/button180_left");
+		Host.Click(Hud + "Panel/button180_right");
+		Host.Wait(5f);
+		Assert.Equal(Language.Get("TUTORIAL_FINDWEAPON"), Subtitle());
+		Walk(5f);
+		Host.Wait(7f);
+		Assert.Equal(Language.Get("TUTORIAL_BUTTONBUYAMMO"), Subtitle());
+		Host.Click(Hud + "Panel_weapon/Button_reload");
+		Host.Wait(6f);
+		Assert.Equal(Language.Get("TUTORIAL_GODOWNSTAIRS"), Subtitle());
+		Walk(12f);
+		Host.Wait(2f);
+		Assert.Equal(Language.Get("TUTORIAL_SHOOTZOMBIE"), Subtitle());
+		Fire(2.5f);
+		Host.Wait(8f);
+		Assert.Equal(Language.Get("TUTORIAL_KEEPGODOWNSTAIRS"), Subtitle());
+		Walk(20f);
+		Host.Wait(1f);
+		Assert.Equal(Language.Get("TUTORIAL_EXITLEFT"), Subtitle());
+		Walk(15f);
+		Host.Wait(4f);
+		Assert.Equal(Language.Get("TUTORIAL_BUTTONAIM"), Subtitle());
+		for (int i = 0; i < 2; i++) { Host.Click(Hud + "Panel_weapon/Button_reload"); Host.Wait(2f); Fire(2.5f); }
+		Assert.Equal("3/4", GameObject.Find(Hud + "Panel/zombie_killcount/Label").GetComponent<UILabel>().text);
+		Host.Wait(4f);
+		Assert.Equal(Language.Get("SUBTITLES_PRAISE_KEEPGOING"), Subtitle());
+		Walk(30f);
+		Host.Wait(5f);
+		Assert.Equal(Language.Get("TUTORIAL_USEGRENADE"), Subtitle());
+		Host.Click(Hud + "Panel_equipment/button1");
+		Host.Click(Hud + "Panel_weapon/Button_reload");
+		Host.Wait(2f);
+		Fire(2.5f);
+		Host.Wait(4.5f);
+		Assert.Equal(Language.Get("TUTORIAL_CAMP"), Subtitle());
+		Host.Wait(3.5f);
+		Assert.Equal("war_map", Application.loadedLevelName);
+		Assert.Equal(5000 - 4 * itemDB.ammo_cost[1], Stuff.mg_bin_array[4] / 9 - 1283);
+		Assert.Equal(5000 - 4 * itemDB.ammo_cost[1], (Stuff.mg_bin_array[5] - 15987) / 7);
+		Assert.Equal("3454370", Stuff.weapons_equipped[0]);
+		Assert.Equal(new[] { 3, 69, 3, 75 }, new[] { Stuff.equip[3], Stuff.equip[23], Stuff.equip[5], Stuff.equip[25] });
+		Assert.Empty(Engine.Exceptions);
+		Host.Wait(1f);
+		Game.Restart("title_screen");
+		Host.Wait(2.1f);
+		Assert.Equal("war_map", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void TutorialPausesResumesExitsToWarMapAndSkipsToTitle()
+	{
+		Game.New("tutorial");
+		Host.Wait(1f);
+		Host.Click(Hud + "Panel_top/Button_pause");
+		Assert.True(Stuff.paused);
+		Assert.True(Time.timeScale < 0.001f);
+		Host.Click(Hud + "Panel_pause/Button_resume");
+		Host.Wait(0.3f);
+		Assert.False(Stuff.paused);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Null(GameObject.Find(Hud + "Panel_pause"));
+		Host.Key("Escape");
+		Host.Click(Hud + "Panel_pause/Button_exit");
+		Assert.Equal(Language.Get("LOAD_SCREEN_LOADING"), GameObject.Find(Hud + "Panel_pause/Label_bot").GetComponent<UILabel>().text);
+		Host.Wait(0.4f);
+		Assert.Equal("war_map", Application.loadedLevelName);
+		Assert.True(Stuff.tutorial_complete);
+		Assert.Equal(new[] { "s0", "qv3", "xqh" }, new[] { Stuff.items_list[2], Stuff.items_list[36], Stuff.items_list[62] });
+		Assert.Equal(new[] { "3454370", "7645875", "32758934" }, new[] { Stuff.weapons_equipped[0], Stuff.armor_equipped, Stuff.shoes_equipped });
+		Assert.Equal(new[] { 3, 69, 3, 75 }, new[] { Stuff.equip[3], Stuff.equip[23], Stuff.equip[5], Stuff.equip[25] });
+
+		Game.New("tutorial");
+		Host.Wait(0.5f);
+		Host.Click(Hud + "Panel/Button_skip");
+		Assert.Equal("title_screen", Application.loadedLevelName);
+		Assert.True(Stuff.tutorial_complete);
+		Assert.Equal(new[] { "3454370", "15143" }, new[] { Stuff.weapons_equipped[0], Stuff.weapons_equipped[1] });
+	}
+
+	[Fact]
+	public void WarMapTourPointsToStoreLoadoutAndSkullOnlyForANewPlayer()
+	{
+		Game.New("war_map");
+		Stuff.tutorial_complete = false; // a new player: Game.New's re-run of Stuff's static constructor leaves fields without initializers as other tests set them
+		Host.Wait(0.6f);
+		Assert.Equal(Language.Get("TUTORIAL_MAPCITY"), Tour());
+		GameObject[] arrows = { Host.FindAny("Tutorial_warmap/arrow_store"), Host.FindAny("Tutorial_warmap/arrow_loadout"), Host.FindAny("Tutorial_warmap/arrow_skull") };
+		Host.Wait(2f);
+		Assert.Equal(Language.Get("TUTORIAL_VISITSTORE"), Tour());
+		Assert.True(arrows[0].activeSelf);
+		Host.Wait(4.5f);
+		Assert.Equal(Language.Get("TUTORIAL_EQUIPMENU"), Tour());
+		Assert.Equal(new[] { false, true }, new[] { arrows[0].activeSelf, arrows[1].activeSelf });
+		Host.Wait(4.5f);
+		Assert.Equal(Language.Get("TUTORIAL_ICONMAP"), Tour());
+		Assert.Equal(new[] { false, true }, new[] { arrows[1].activeSelf, arrows[2].activeSelf });
+		Host.Wait(6.3f);
+		Assert.Equal(Language.Get("TUTORIAL_THATSALL"), Tour());
+		Assert.False(arrows[2].activeSelf);
+		Host.Wait(3f);
+		Assert.Equal("", Tour());
+
+		Application.LoadLevel("war_map");
+		Host.Wait(2.6f);
+		Assert.Equal("", Tour());
+		Assert.Null(Host.FindAny("Tutorial_warmap").audio.clip);
+	}
+}
