@@ -105,6 +105,12 @@ public static partial class Host
 		if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 		{
 			if (type.IsAbstract && type != typeof(Component)) return null;
+			// a game script the scene already holds once is that one, not a second copy that would run beside it
+			if (type.Assembly == Game)
+			{
+				Component[] held = Engine.SceneObjects.SelectMany(o => o.GetComponents(type)).ToArray();
+				if (held.Length == 1) return held[0];
+			}
 			GameObject child = new GameObject(name);
 			child.transform.parent = owner.transform;
 			if (type == typeof(GameObject)) return child;

@@ -2,6 +2,7 @@
 // Enemy-side objects are made bare (their runtime references are set by the scripts, not by the saved scene), with only
 // what the saved scene or prefab would hold wired here: sounds, prefabs, positions.
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -81,9 +82,86 @@ public static partial class Scenes
 		init.rescue_soldier_prefab = Asset(soldier);
 	}
 
+	// Enemy Strike leftovers that no Zombie Objective scene holds, on objects of their own in a loaded mission: their ways
+	// (iTweenPath by name), the barrier the tanks aim at, the red car, the sniper spawner snipers report to, the enemy-points
+	// bar. Ways run from ahead of the player (+z) towards him.
+	public static void EnemyStrikeLeftovers()
+	{
+		Engine.BeginLoad();
+		Way(Stuff.location + "_path_sniper_1", new Vector3(10, 8, 40));
+		Way("defend_path_1", new Vector3(0, 0, 30), new Vector3(0, 0, 10));
+		Way("tank_path_1", new Vector3(-10, 0, 40));
+		Bare("Barrier_System/tank_target").transform.position = new Vector3(0, 1, 0);
+
+		SniperSpawner_script snipers = Bare("_SuperSpawner", "SniperSpawner_script").GetComponent<SniperSpawner_script>();
+		snipers.enemy_amount = 1; // the sniper below, as the spawner counted it
+		snipers.path_occupied[0] = true;
+		sniper_control sniper = Body("sniper", new Vector3(10, 0, 50), "sniper_control").GetComponent<sniper_control>();
+		sniper.path_name = Stuff.location + "_path_sniper_1";
+		sniper.hitpoints_max = 100f;
+		sniper.xp_earn = sniper.money_earn = 10f;
+
+		defend_enemy_control soldier = Body("defend_soldier", new Vector3(0, 0, 40), "defend_enemy_control", "defend_enemy_direction").GetComponent<defend_enemy_control>();
+		soldier.path_name = "defend_path_1";
+		GameObject turn = Bare("defend_turn", "BoxCollider", "defend_change_direction");
+		turn.transform.position = new Vector3(0, 1, 20);
+		turn.GetComponent<BoxCollider>().isTrigger = true;
+		turn.GetComponent<defend_change_direction>().set_direction = "left";
+		Defend_enemy_points points = Bare("NGUI_root/Camera/Anchor/Panel_enemypoints/bar", "UISlicedSprite", "Defend_enemy_points").GetComponent<Defend_enemy_points>();
+		points.label = Bare("NGUI_root/Camera/Anchor/Panel_enemypoints/Label", "UILabel").GetComponent<UILabel>();
+
+		Gun(Body("defend_tank_A", new Vector3(-10, 0, 60), "tank_control", "tank_fire", "AudioSource"), "tank_fire").GetComponent<tank_control>().path_name = "tank_path_1";
+		Gun(Body("mortar", new Vector3(20, 8, 60), "tank_fire_grenade", "AudioSource"), "tank_fire_grenade");
+
+		Bare("Sniper_RedCar_control", "redcar_health_control");
+		Bare("Sniper_RedCar_control/red_car", "BoxCollider", "car_damagefromPlayer").transform.position = new Vector3(3, 0, 12);
+
+		Engine.EndLoad();
+	}
+
+	// An explosive that the player's shots set off (GrenadeDamageReceiver); its explosion prefab has no code in src.
+	public static void Explosive(Vector3 at)
+	{
+		Engine.BeginLoad();
+		GrenadeDamageReceiver explosive = Bare("explosive", "BoxCollider", "GrenadeDamageReceiver").GetComponent<GrenadeDamageReceiver>();
+		explosive.transform.position = at;
+		explosive.deathEffect = Asset(Bare("explosion")).transform;
+		explosive.dud = Asset(Bare("dud")).transform;
+		Engine.EndLoad();
+	}
+
+	static void Way(string name, params Vector3[] nodes)
+	{
+		iTweenPath path = Bare("paths/" + name, "iTweenPath").GetComponent<iTweenPath>();
+		path.pathName = name;
+		path.nodes.AddRange(nodes);
+	}
+
+	static GameObject Body(string name, Vector3 at, params string[] scripts)
+	{
+		GameObject body = Bare(name, new[] { "BoxCollider", "EnemyDamageReceiver" }.Concat(scripts).ToArray());
+		body.tag = "Enemy";
+		body.transform.position = at;
+		body.GetComponent<BoxCollider>().center = new Vector3(0, 0.9f, 0);
+		body.GetComponent<BoxCollider>().size = new Vector3(1, 1.8f, 1);
+		return body;
+	}
+
+	// A gun (tank_fire or tank_fire_grenade) with its muzzle, shell and flash, shooting at Barrier_System/tank_target.
+	static GameObject Gun(GameObject body, string script)
+	{
+		Bare(body.name + "/shoot_from").transform.localPosition = new Vector3(0, 2, 2);
+		Component gun = body.GetComponent(Host.Script(script));
+		gun.GetType().GetField("bulletPrefab").SetValue(gun, Asset(Bare(body.name + "_shell", "Rigidbody")).transform);
+		gun.GetType().GetField("muzzleflash").SetValue(gun, Asset(Bare(body.name + "_flash")).transform);
+		Clips(gun);
+		return body;
+	}
+
 	// The game's enemy prefabs by their Resources names (the mission generator's zombie_array), and the sniper's look-at helper.
 	static GameObject EnemyPrefab(string name)
 	{
+		GameObject es = EnemyStrikePrefab(name); if (es != null) return es;
 		if (name == "Sniper_LookAt") return Bare(name, "sniper_lookat");
 		if (!name.StartsWith("zombie_") || name.Length < 11 || !char.IsDigit(name[7])) return null;
 		bool dog = name.Contains("_dog_"), puker = name.Contains("_puker_"), boss = name.Contains("_Boss_");

@@ -90,7 +90,7 @@ public static partial class Scenes
 		foreach (string tab in new[] { "button_stats", "button_achievements" })
 		{
 			Host.Make(s + "/" + tab, "current_button_generic");
-			Host.Make(s + "/" + tab + "/Background", new Type[0]).transform.localScale = new Vector3(200, 50, 1);
+			Host.Make(s + "/" + tab + "/Background", new Type[0]);
 		}
 		Host.Make(s + "/button_missionlog", "return_to_missionlog");
 		Host.Make(s + "/button_back_default", "return_to_missions_B");

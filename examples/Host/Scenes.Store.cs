@@ -78,7 +78,7 @@ public static partial class Scenes
 		// the guns
 		string g = StRoot + "/Panel_store_guns";
 		GameObject guns = StPanel("Panel_store_guns");
-		StFinds<DUU_switch_store_guns>(StRoot + "/" + guns.name);
+		StFinds<DUU_switch_store_guns>(g);
 		StList(g + "/UIPanel_store_smallguns", "gun", 1, 7, 2);
 		StList(g + "/UIPanel_store_longguns", "gun", 8, 15, 8);
 		StList(g + "/UIPanel_store_melee", "gun", 27, 33, 27);
@@ -124,7 +124,7 @@ public static partial class Scenes
 		// armor, helmets and shoes
 		string a = StRoot + "/Panel_store_armor";
 		GameObject armor = StPanel("Panel_store_armor");
-		StFinds<DUU_switch_store_armor>(StRoot + "/" + armor.name);
+		StFinds<DUU_switch_store_armor>(a);
 		StList(a + "/UIPanel_store_armor", "arm", 1, 11, 1);
 		StList(a + "/UIPanel_store_helmets", "hel", 1, 11, 1);
 		StList(a + "/UIPanel_store_shoes", "sho", 1, 11, 1);
@@ -149,7 +149,7 @@ public static partial class Scenes
 		// equipment and power-ups (gold only)
 		string e = StRoot + "/Panel_store_equipment";
 		GameObject equipment = StPanel("Panel_store_equipment");
-		StFinds<DUU_switch_store_equipment>(StRoot + "/" + equipment.name);
+		StFinds<DUU_switch_store_equipment>(e);
 		StList(e + "/UIPanel_store_equipment", "equ", 1, 8, 1);
 		StList(e + "/UIPanel_store_powerups", "pow", 1, 7, 1);
 		StTabs(e, "buttontop_equipment", "buttontop_powerups");
@@ -167,7 +167,7 @@ public static partial class Scenes
 		// boosts and tech
 		string b = StRoot + "/Panel_store_boosttech";
 		GameObject tech = StPanel("Panel_store_boosttech");
-		StFinds<DUU_switch_store_boosttech>(StRoot + "/" + tech.name);
+		StFinds<DUU_switch_store_boosttech>(b);
 		foreach (string part in new[] { "UIPanel_store_tech", "tech_info", "buttontop_tech/Background", "buttontop_tech/Background_dark", "UIPanel_store_window", "Buttons/weapon_image", "Buttons/Button_buy_tech", "Buttons/Button_owned_tech" })
 			Host.Make(b + "/" + part, new Type[0]);
 		StLabel(b + "/Buttons/Label_title");

@@ -1,4 +1,5 @@
 // Scene objects: the tutorial scene (the guided first mission, Tutorial_Control_ZO) and the war-map tour for new players.
+using System.Linq;
 using UnityEngine;
 
 public static partial class Scenes
@@ -129,5 +130,115 @@ public static partial class Scenes
 		go.transform.position = TutWay(at);
 		go.GetComponent<BoxCollider>().size = new Vector3(1f, 2f, 1f);
 		go.GetComponent<Zombie_Brain_Tutorial>().tutorial_zombie = which;
+	}
+}
+
+// The Enemy Strike tutorial (Tutorial_Control): its layout, loaded as the `tutorial` scene, and its soldier, sniper and tank.
+public static partial class Scenes
+{
+	// Enemies come from the north (+z); the player wakes facing 15 degrees right of it and looks round to face them.
+	public static void EnemyStrikeTutorial()
+	{
+		System.Func<string, bool> builder = Engine.SceneBuilder;
+		Engine.SceneBuilder = scene => { EnemyStrikeLayout(); return true; };
+		try { Engine.LoadScene("tutorial"); } finally { Engine.SceneBuilder = builder; }
+		Engine.BeginLoad(); // the host attaches the tutorial; its inspector references are the layout's, not placeholders
+		Tutorial_Control control = (Tutorial_Control)Host.Add("Tutorial", "Tutorial_Control");
+		foreach (Transform placeholder in control.transform.Cast<Transform>().Where(t => !t.name.StartsWith("spawn_")).ToList()) Object.DestroyImmediate(placeholder.gameObject);
+		// its spawners and air strike, on the same object
+		GameObject tutorial = control.gameObject;
+		Tutorial_InfantrySpawner infantry = tutorial.AddComponent<Tutorial_InfantrySpawner>();
+		GameObject soldier = (GameObject)Resources.Load("soldier_ES");
+		for (int i = 0; i < infantry.enemy.Length; i++) infantry.enemy[i] = soldier;
+		infantry.spawn_point = Host.FindAny("Tutorial/spawn_infantry").transform;
+		Tutorial_SniperSpawner snipers = tutorial.AddComponent<Tutorial_SniperSpawner>();
+		snipers.enemy = (GameObject)Resources.Load("sniper_ES");
+		for (int i = 0; i < 3; i++) snipers.spawn_point[i] = Host.FindAny("Tutorial/spawn_sniper_" + i).transform;
+		Tutorial_VehicleSpawner tanks = tutorial.AddComponent<Tutorial_VehicleSpawner>();
+		tanks.enemy = (GameObject)Resources.Load("tank_ES");
+		tanks.spawn_point = Host.FindAny("Tutorial/spawn_tank").transform;
+		Tutorial_Airstrike strike = tutorial.AddComponent<Tutorial_Airstrike>();
+		strike.position_list = Host.FindAny("position_list").GetComponent<position_list_script>();
+		strike.bomb_prefab = Asset(Bare("bomb"));
+		strike.bomb_prefab_sound = Asset(Bare("bomb_sound", "AudioSource"));
+		control.playeranim = strike.cam_anim = Host.FindAny("Player/Weapon Camera/cam_animnode");
+		control.fade_black = Host.FindAny("Player/Weapon Camera/cam_animnode/mainCam/fade_black");
+		control.gun_script = Host.FindAny("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
+		control.loading_label = Label(TutHud + "/Panel/Label_loading");
+		string[] buttons = { "medkit", "buyammo", "reload", "shoot", "crouch", "aim", "airstrike" };
+		foreach (string b in buttons)
+		{
+			typeof(Tutorial_Control).GetField(b + "_button").SetValue(control, Host.FindAny(TutHud + "/Panel_controls/Button_" + b));
+			typeof(Tutorial_Control).GetField("arrow_" + b).SetValue(control, Host.FindAny(TutHud + "/Panel_controls/arrow_" + b));
+		}
+		control.arrow_drag = Host.FindAny(TutHud + "/Panel_controls/arrow_drag");
+		foreach (string input in new[] { "mouse_x", "mouse_y", "crouch", "fire1", "aim", "reload", "switchweapon" })
+			typeof(Tutorial_Control).GetField("input_" + input).SetValue(control, Host.FindAny("Manager/InputManager/" + EsInputs[input]).GetComponent<InputItem>());
+		Engine.EndLoad();
+	}
+
+	static readonly System.Collections.Generic.Dictionary<string, string> EsInputs = new System.Collections.Generic.Dictionary<string, string>
+		{ { "mouse_x", "MouseX" }, { "mouse_y", "MouseY" }, { "crouch", "Crouch" }, { "fire1", "Fire" }, { "aim", "Aim" }, { "reload", "Reload" }, { "switchweapon", "SwitchWeapon" } };
+
+	static void EnemyStrikeLayout()
+	{
+		MissionPlayer();
+		Host.FindAny("Player").transform.rotation = Quaternion.Euler(0f, 15f, 0f);
+		foreach (string axis in new[] { "MouseX", "MouseY", "Crouch", "Aim" }) Bare("Manager/InputManager/" + axis, "InputItem", "Drag");
+		Bare(TutHud + "/Panel_weapon/Button_next_gun/weapon_2nd", "UISprite").GetComponent<UISprite>().spriteName = "ammo_icon";
+		Bare("INIT", "player_setup").GetComponent<player_setup>().gunweapon[1] = Host.FindAny("Player/Weapon Camera/GunMotion/SG_A_67465");
+		NGUI_setup_script_Tutorial ngui = Bare("NGUI_setup", "NGUI_setup_script_Tutorial").GetComponent<NGUI_setup_script_Tutorial>();
+		foreach (string b in new[] { "fire", "aim", "reload", "crouch" })
+			typeof(NGUI_setup_script_Tutorial).GetField(b + "_button").SetValue(ngui, Bare("NGUI_setup/" + b, "TouchButton").GetComponent<TouchButton>());
+		ngui.prev_next_button = Bare("NGUI_setup/prev_next", "SelectTouch").GetComponent<SelectTouch>();
+		Bare("_SuperSpawner", "spawner_global", "SniperSpawner_script"); // sniper_control reports its death to the mission's sniper spawner
+		Bare(TutHud + "/Panel/Label_loading", "UILabel");
+
+		// the buttons the steps reveal (each tells the tutorial it was pushed) and the arrows pointing at them
+		string[] scripts = { "medkit", "buyammo", "reload", "firebutton", "crouch", "aim", "airstrike" };
+		string[] buttons = { "medkit", "buyammo", "reload", "shoot", "crouch", "aim", "airstrike" };
+		for (int i = 0; i < buttons.Length; i++)
+		{
+			Bare(TutHud + "/Panel_controls/Button_" + buttons[i], "BoxCollider", "Tutorial_" + scripts[i] + "_pushed").SetActive(buttons[i] == "reload");
+			Bare(TutHud + "/Panel_controls/arrow_" + buttons[i], "UISprite").SetActive(false);
+		}
+		Bare(TutHud + "/Panel_controls/arrow_drag", "UISprite").SetActive(false);
+
+		// the enemies' ways: soldiers walk at the player, the sniper climbs to a roof ahead, the tank drives up
+		EsPath("ruined_city_path_infantry_1", new Vector3(0, 0, 24), new Vector3(0, 0, 10));
+		EsPath("ruined_city_path_sniper_2", new Vector3(4, 0, 30), new Vector3(0, 0, 20));
+		EsPath("ruined_city_path_ground_1", new Vector3(0, 0, 60), new Vector3(0, 0, 30));
+		position_list_script bombs = Bare("position_list", "position_list_script").GetComponent<position_list_script>();
+		for (int i = 0; i < bombs.open_positions.Length; i++)
+			(bombs.open_positions[i] = Bare("position_list/open_" + i).transform).position = new Vector3(i - 2, 0, 30);
+
+		Bare("Tutorial", "AudioSource");
+		Bare("Tutorial/spawn_infantry").transform.position = new Vector3(0, 0, 24);
+		for (int i = 0; i < 3; i++) Bare("Tutorial/spawn_sniper_" + i).transform.position = new Vector3(4, 0, 30);
+		Bare("Tutorial/spawn_tank").transform.position = new Vector3(0, 0, 60);
+	}
+
+	static void EsPath(string name, Vector3 from, Vector3 to)
+	{
+		iTweenPath path = Bare("paths/" + name, "iTweenPath").GetComponent<iTweenPath>();
+		path.pathName = name;
+		path.nodes.Add(from);
+		path.nodes.Add(to);
+	}
+
+	// The Enemy Strike tutorial's enemies: a soldier (counts an infantry kill), a sniper and a tank, each shot or bombed through its EnemyDamageReceiver.
+	static GameObject EnemyStrikePrefab(string name)
+	{
+		string script = name == "soldier_ES" ? "defend_enemy_control" : name == "sniper_ES" ? "sniper_control" : name == "tank_ES" ? "tank_control" : null;
+		if (script == null) return null;
+		GameObject enemy = Bare(name, "BoxCollider", "EnemyDamageReceiver", script);
+		enemy.tag = "Enemy";
+		BoxCollider body = enemy.GetComponent<BoxCollider>();
+		body.center = new Vector3(0, name == "tank_ES" ? 1.5f : 0.9f, 0);
+		body.size = name == "tank_ES" ? new Vector3(3, 3, 5) : new Vector3(0.8f, 1.8f, 0.8f);
+		if (name == "soldier_ES") enemy.GetComponent<defend_enemy_control>().path_name = "ruined_city_path_infantry_1";
+		if (name == "sniper_ES") enemy.GetComponent<sniper_control>().hitpoints_max = 100f;
+		if (name == "tank_ES") enemy.GetComponent<EnemyDamageReceiver>().hitPoints = 1000f;
+		return enemy;
 	}
 }

@@ -28,4 +28,35 @@ public class Tutorial_InfantrySpawner : MonoBehaviour {
 	
 	public bool can_play_audio = true;
 
+	public virtual void  Awake (){
+		control = (Tutorial_Control) GetComponent(typeof(Tutorial_Control));
+		
+		time_wait_count = time_wait;
+	}
+	
+	public virtual void  Update (){
+		//if allow, spawn a soldier
+		if (enemy_amount < Stuff.zombies_onscreen && time_wait_count <=0
+		&& (Stuff.total_enemy_spawns < Stuff.total_enemies) //max number of enemies
+		&& control.zombie_go == true //spawn
+		&& !Stuff.mission_complete) //force close spawner
+		{
+			time_wait_count = time_wait;
+			enemy_select = Random.Range(0, enemy.Length);
+			enemy_spawned = (GameObject)Instantiate(enemy[enemy_select], spawn_point.position, spawn_point.rotation);
+			last_enemy = enemy[enemy_select];
+			enemy_amount++;
+			Stuff.total_enemy_spawns++;
+		}
+		
+		else if (Stuff.total_enemy_spawns >= Stuff.total_enemies && !empty)
+		empty = true;
+		
+		else if (enemy_amount == Stuff.zombies_onscreen)
+		time_wait_count = time_wait;
+		
+		//COUNTDOWN
+		else
+		time_wait_count = Mathf.Max(0, time_wait_count-Time.deltaTime);
+	}
 }

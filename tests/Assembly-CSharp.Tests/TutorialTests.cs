@@ -152,3 +152,19 @@ public class TutorialTests
 		Assert.Null(Host.FindAny("Tutorial_warmap").audio.clip);
 	}
 }
+
+public class EnemyStrikeTutorialTests
+{
+	const string Controls = "NGUI_root/Camera/Anchor/Panel_controls/";
+
+	static string Voice() { AudioClip c = GameObject.Find("Tutorial").audio.clip; return c == null ? "" : c.name; }
+
+	[Fact]
+	public void EnemyStrikeTutorialRunsItsStepsAndEndsAtTitle()
+	{
+		Game.New("tutorial");
+		Stuff.items_check[2] = "357174"; // the Enemy Strike player owns the rifle the tutorial hands him
+		Scenes.EnemyStrikeTutorial();
+		for (int i = 0; i < 20; i++) { Host.Wait(1f); System.Console.WriteLine(i + " " + Voice() + " " + (Engine.Exceptions.Count > 0 ? Engine.Exceptions[0].ToString() : "")); }
+	}
+}

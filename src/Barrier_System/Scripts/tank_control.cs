@@ -18,6 +18,10 @@ public class tank_control : UnityEngine.MonoBehaviour
     {
         Stuff.take_out_tank = true;
     }
+    public virtual void Die()
+    {
+        Stuff.level_vehicle_kills++;
+    }
     public virtual void Main()
     {
     }
