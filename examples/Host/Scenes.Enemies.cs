@@ -88,23 +88,23 @@ public static partial class Scenes
 	public static void EnemyStrikeLeftovers()
 	{
 		Engine.BeginLoad();
-		Way(Stuff.location + "_path_sniper_1", new Vector3(10, 8, 40));
-		Way("defend_path_1", new Vector3(0, 0, 30), new Vector3(0, 0, 10));
+		Way(Stuff.location + "_path_sniper_1", new Vector3(5, 6, 15));
+		Way("defend_path_1", new Vector3(-6, 0, 30), new Vector3(-6, 0, 10));
 		Way("tank_path_1", new Vector3(-10, 0, 40));
 		Bare("Barrier_System/tank_target").transform.position = new Vector3(0, 1, 0);
 
 		SniperSpawner_script snipers = Bare("_SuperSpawner", "SniperSpawner_script").GetComponent<SniperSpawner_script>();
 		snipers.enemy_amount = 1; // the sniper below, as the spawner counted it
 		snipers.path_occupied[0] = true;
-		sniper_control sniper = Body("sniper", new Vector3(10, 0, 50), "sniper_control").GetComponent<sniper_control>();
+		sniper_control sniper = Body("sniper", new Vector3(5, 0, 25), "sniper_control").GetComponent<sniper_control>();
 		sniper.path_name = Stuff.location + "_path_sniper_1";
 		sniper.hitpoints_max = 100f;
 		sniper.xp_earn = sniper.money_earn = 10f;
 
-		defend_enemy_control soldier = Body("defend_soldier", new Vector3(0, 0, 40), "defend_enemy_control", "defend_enemy_direction").GetComponent<defend_enemy_control>();
+		defend_enemy_control soldier = Body("defend_soldier", new Vector3(-6, 0, 40), "defend_enemy_control", "defend_enemy_direction").GetComponent<defend_enemy_control>();
 		soldier.path_name = "defend_path_1";
 		GameObject turn = Bare("defend_turn", "BoxCollider", "defend_change_direction");
-		turn.transform.position = new Vector3(0, 1, 20);
+		turn.transform.position = new Vector3(-6, 1, 20);
 		turn.GetComponent<BoxCollider>().isTrigger = true;
 		turn.GetComponent<defend_change_direction>().set_direction = "left";
 		Defend_enemy_points points = Bare("NGUI_root/Camera/Anchor/Panel_enemypoints/bar", "UISlicedSprite", "Defend_enemy_points").GetComponent<Defend_enemy_points>();
@@ -114,7 +114,10 @@ public static partial class Scenes
 		Gun(Body("mortar", new Vector3(20, 8, 60), "tank_fire_grenade", "AudioSource"), "tank_fire_grenade");
 
 		Bare("Sniper_RedCar_control", "redcar_health_control");
-		Bare("Sniper_RedCar_control/red_car", "BoxCollider", "car_damagefromPlayer").transform.position = new Vector3(3, 0, 12);
+		GameObject car = Bare("Sniper_RedCar_control/red_car", "BoxCollider", "car_damagefromPlayer");
+		car.transform.position = new Vector3(3, 0, 12);
+		car.GetComponent<BoxCollider>().center = new Vector3(0, 0.75f, 0);
+		car.GetComponent<BoxCollider>().size = new Vector3(2, 1.5f, 4);
 
 		Engine.EndLoad();
 	}

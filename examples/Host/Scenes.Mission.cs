@@ -167,7 +167,9 @@ public static partial class Scenes
 		Host.Make("EveryplayListener_ZO", "EveryplayListener_ZO");
 		level_INIT init = Get<level_INIT>("INIT", "level_INIT", "player_setup");
 		init.label_zcounter = Get<UILabel>(Hud + "/Panel_zcounter/Button_zcounter/Label_counter", "UILabel");
-		init.GetComponent<player_setup>().gunweapon[1] = Host.FindAny("Player/Weapon Camera/GunMotion/SG_A_67465");
+		player_setup setup = init.GetComponent<player_setup>();
+		setup.gunweapon[1] = Host.FindAny("Player/Weapon Camera/GunMotion/SG_A_67465");
+		setup.gun_script1 = setup.gun_script2 = setup.gunweapon[1].GetComponent<GunScript>(); // Start points them at the equipped guns
 	}
 
 	// The level's own dressing, each with its small script.

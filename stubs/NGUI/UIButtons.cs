@@ -24,13 +24,14 @@ public class UIButtonScale : MonoBehaviour
 	}
 }
 
-public class UIButtonPlayAnimation_ZO : MonoBehaviour
+// NGUI's UIButtonPlayAnimation: a click plays the target's animation.
+public class UIButtonPlayAnimation : MonoBehaviour
 {
 	public Animation target;
 	public string clipName;
 	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled as it slides in, disabled once out
 
-	void OnClick()
+	public void OnClick()
 	{
 		if (target == null) return;
 		if (enableThenPlay) target.gameObject.SetActive(true);
@@ -39,20 +40,9 @@ public class UIButtonPlayAnimation_ZO : MonoBehaviour
 	}
 }
 
-public class UIButtonPlayAnimation_DUU : MonoBehaviour
-{
-	public Animation target;
-	public string clipName;
-	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled as it slides in, disabled once out
+public class UIButtonPlayAnimation_ZO : UIButtonPlayAnimation { }
 
-	void OnClick()
-	{
-		if (target == null) return;
-		if (enableThenPlay) target.gameObject.SetActive(true);
-		if (string.IsNullOrEmpty(clipName)) target.Play(); else target.Play(clipName);
-		if (disableWhenFinished) target.gameObject.SetActive(false);
-	}
-}
+public class UIButtonPlayAnimation_DUU : UIButtonPlayAnimation { }
 
 // NGUI's UIButtonMessage: a click sends functionName to target (this object if none), as a scene wires a button to another object's method.
 public class UIButtonMessage : MonoBehaviour

@@ -46,16 +46,18 @@ public class EnemyTests
 	// The player keeps his gun on a part of the zombie (as his drag on the aim zone would) and fires until it falls.
 	static void Shoot(GameObject zombie, string part)
 	{
+		for (int i = 0; i < 40 && !zombie.GetComponent<Zombie_Brain>().is_dead; i++) Fire(zombie.transform.Find(part).position);
+	}
+
+	static void Fire(Vector3 at)
+	{
 		DemoFppCharaJS chara = Player.GetComponent<DemoFppCharaJS>();
-		for (int i = 0; i < 40 && !zombie.GetComponent<Zombie_Brain>().is_dead; i++)
-		{
-			Transform gun = Object.FindObjectsOfType(typeof(GunScript)).Cast<GunScript>().First(g => g.gameObject.activeInHierarchy && g.transform.root == Player).transform;
-			Vector3 d = zombie.transform.Find(part).position - gun.position;
-			chara.aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
-			chara.aimVert = -Mathf.Atan2(d.y, new Vector2(d.x, d.z).magnitude) * Mathf.Rad2Deg;
-			Host.Wait(0.2f);
-			Host.Hold("Manager/InputManager/Fire", 0.2f);
-		}
+		Transform gun = Object.FindObjectsOfType(typeof(GunScript)).Cast<GunScript>().First(g => g.gameObject.activeInHierarchy && g.transform.root == Player).transform;
+		Vector3 d = at - gun.position;
+		chara.aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
+		chara.aimVert = -Mathf.Atan2(d.y, new Vector2(d.x, d.z).magnitude) * Mathf.Rad2Deg;
+		Host.Wait(0.2f);
+		Host.Hold("Manager/InputManager/Fire", 0.2f);
 	}
 
 	[Fact]
@@ -198,5 +200,32 @@ public class EnemyTests
 		Assert.Contains("Panel/Subtitle: " + Language.Get("SUBTITLES_ADVICE_HEALTHLOW"), Host.Show());
 		Host.Wait(4f);
 		Assert.DoesNotContain("Panel/Subtitle: " + Language.Get("SUBTITLES_ADVICE_HEALTHLOW"), Host.Show());
+	}
+
+	[Fact]
+	public void EnemyStrikeLeftoversWalkTheirWaysShootAndTakeDamage()
+	{
+		Enter("ATTACK", onscreen: 0, kit: () => { Stuff.enemy_win_points = 150; Stuff.defend_wave_enemy_amount = 5; Stuff.defend_max_waves = 1; });
+		Scenes.EnemyStrikeLeftovers();
+		GameObject sniper = GameObject.Find("sniper");
+		defend_enemy_direction soldier = GameObject.Find("defend_soldier").GetComponent<defend_enemy_direction>();
+		Host.Wait(4f);
+		Assert.Equal(new Vector3(5, 6, 15), sniper.transform.position);
+		Assert.True(Stuff.sniper_on_roof);
+		for (int i = 0; i < 20 && Stuff.level_sniper_kills == 0; i++) Fire(sniper.transform.position + Vector3.up);
+		Assert.Equal(1, Stuff.level_sniper_kills);
+		Assert.False(GameObject.Find("_SuperSpawner").GetComponent<SniperSpawner_script>().path_occupied[0]);
+		Host.Wait(10f);
+		Assert.Equal("left", soldier.direction);
+		Assert.Contains("Panel_enemypoints/Label: 100/150", Host.Show());
+		Host.Wait(8f);
+		Assert.True(Stuff.take_out_tank);
+		GameObject.Find("defend_tank_A").GetComponent<tank_fire>().ready_to_fire = true; // as the tank's animation sets it
+		Host.Wait(6f);
+		Assert.NotNull(GameObject.Find("defend_tank_A_shell(Clone)"));
+		redcar_health_control car = GameObject.Find("Sniper_RedCar_control").GetComponent<redcar_health_control>();
+		for (int i = 0; i < 10 && car.health == 500; i++) Fire(GameObject.Find("Sniper_RedCar_control/red_car").transform.position + Vector3.up);
+		Assert.InRange(car.health, 400f, 498f); // a tenth of each 20-point shot
+		Assert.True(Stuff.car_canyellat_Player);
 	}
 }

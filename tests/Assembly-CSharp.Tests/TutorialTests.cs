@@ -1,4 +1,5 @@
 // Tutorial jobs: the guided first mission, its pause/exit/skip, the Enemy Strike tutorial, the war-map tour.
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -151,20 +152,54 @@ public class TutorialTests
 		Assert.Equal("", Tour());
 		Assert.Null(Host.FindAny("Tutorial_warmap").audio.clip);
 	}
-}
-
-public class EnemyStrikeTutorialTests
-{
-	const string Controls = "NGUI_root/Camera/Anchor/Panel_controls/";
-
-	static string Voice() { AudioClip c = GameObject.Find("Tutorial").audio.clip; return c == null ? "" : c.name; }
 
 	[Fact]
-	public void EnemyStrikeTutorialRunsItsStepsAndEndsAtTitle()
+	public void EnemyStrikeTutorialRunsItsStepsWhenAttachedAndEndsAtTitle()
 	{
+		const string Es = Hud + "Panel_controls/";
+		Func<string> voice = () => GameObject.Find("Tutorial").audio.clip.name;
 		Game.New("tutorial");
-		Stuff.items_check[2] = "357174"; // the Enemy Strike player owns the rifle the tutorial hands him
+		Stuff.weapons_equipped = new[] { "3454370", "3454370" }; // the Enemy Strike player wakes with the rifle the tutorial has him fire
+		Stuff.items_list[2] = "s0";
+		Stuff.items_check[2] = "357174";
+		Stuff.weapon_ammo[2] = 100;
 		Scenes.EnemyStrikeTutorial();
-		for (int i = 0; i < 20; i++) { Host.Wait(1f); System.Console.WriteLine(i + " " + Voice() + " " + (Engine.Exceptions.Count > 0 ? Engine.Exceptions[0].ToString() : "")); }
+		Host.Wait(15.2f);
+		Assert.Equal("C_medkit", voice());
+		Assert.Equal(20f, GameObject.Find("Player").GetComponent<PlayerHealth>().health);
+		Host.Click(Es + "Button_medkit");
+		Host.Wait(5.5f);
+		Assert.Equal("E_dragscreen", voice());
+		Look(-15f * Screen.height / 80f); // round to face the enemies' side
+		Host.Wait(7.5f);
+		Assert.Equal("H_shootbutton", voice());
+		Host.Click(Es + "Button_shoot");
+		Host.Hold("Manager/InputManager/Fire", 4f);
+		Host.Wait(2f);
+		Assert.Equal(3, Stuff.level_infantry_kills); // both soldiers down (the tutorial then moves the count on to 3)
+		Assert.Equal("J_buyammo", voice());
+		Host.Click(Es + "Button_buyammo");
+		Host.Wait(1f);
+		Host.Click(Es + "Button_reload");
+		Host.Wait(5f);
+		Assert.Equal("N_crouch", voice());
+		Host.Click(Es + "Button_crouch");
+		Host.Wait(5f);
+		Assert.Equal("P_aim", voice());
+		Host.Click(Es + "Button_aim");
+		Host.Hold("Manager/InputManager/Fire", 5f);
+		Assert.Equal("Q_sniperdown", voice());
+		Host.Wait(12f);
+		Assert.Equal("T_airstrike", voice());
+		Assert.NotNull(GameObject.Find("tank_ES(Clone)"));
+		Host.Click(Es + "Button_airstrike");
+		Host.Wait(2f);
+		Assert.Null(GameObject.Find(Es + "arrow_airstrike"));
+		Assert.Equal(2, Stuff.level_vehicle_kills);
+		Host.Wait(9f);
+		Assert.Equal("title_screen", Application.loadedLevelName);
+		Assert.True(Stuff.tutorial_complete);
+		Assert.Equal("15143", Stuff.weapons_equipped[1]);
+		Assert.Empty(Engine.Exceptions);
 	}
 }
