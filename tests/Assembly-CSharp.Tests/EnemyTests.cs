@@ -9,7 +9,6 @@ public class EnemyTests
 	static void Enter(string type, int total = 5, int onscreen = 3, System.Action kit = null)
 	{
 		Game.New();
-		if (kit != null) kit();
 		Stuff.items_list[2] = "s0";
 		Stuff.items_check[2] = "357174";
 		Stuff.weapons_equipped[0] = "3454370";
@@ -22,7 +21,8 @@ public class EnemyTests
 		Stuff.time = 120;
 		Stuff.volume_voice = 1;
 		Stuff.subtitles_on = true;
-		Stuff.zombie_1 = Stuff.zombie_1 ?? (GameObject)Resources.Load("zombie_00_female_casual");
+		Stuff.zombie_1 = (GameObject)Resources.Load("zombie_00_female_casual");
+		if (kit != null) kit();
 		Application.LoadLevel(Stuff.location);
 		Host.Wait(0.1f);
 	}
@@ -51,13 +51,17 @@ public class EnemyTests
 
 	static void Fire(Vector3 at)
 	{
+		Aim(at, Object.FindObjectsOfType(typeof(GunScript)).Cast<GunScript>().First(g => g.gameObject.activeInHierarchy && g.transform.root == Player).transform);
+		Host.Hold("Manager/InputManager/Fire", 0.2f);
+	}
+
+	static void Aim(Vector3 at, Transform from)
+	{
 		DemoFppCharaJS chara = Player.GetComponent<DemoFppCharaJS>();
-		Transform gun = Object.FindObjectsOfType(typeof(GunScript)).Cast<GunScript>().First(g => g.gameObject.activeInHierarchy && g.transform.root == Player).transform;
-		Vector3 d = at - gun.position;
+		Vector3 d = at - from.position;
 		chara.aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
 		chara.aimVert = -Mathf.Atan2(d.y, new Vector2(d.x, d.z).magnitude) * Mathf.Rad2Deg;
 		Host.Wait(0.2f);
-		Host.Hold("Manager/InputManager/Fire", 0.2f);
 	}
 
 	[Fact]
@@ -123,6 +127,28 @@ public class EnemyTests
 		Assert.Equal(2, Count.level_kills);
 		Assert.Equal(1, Count.level_headshots);
 		Assert.True(Stuff.mission_complete);
+	}
+
+	// The grenade button throws the kit's grenade: it hits a zombie (here one worn down to 5 points) for its damage, bursts into its
+	// explosion, and the kill counts as any other. An explosive shot by the player blows up.
+	[Fact]
+	public void GrenadeKillsCountAndShotExplosivesBlowUp()
+	{
+		Enter("ATTACK", total: 2, onscreen: 1, kit: () => { Stuff.equip[5] = 1; Stuff.equip[25] = 25; });
+		GameObject z = Reach(3f);
+		z.GetComponent<EnemyDamageReceiver>().hitPoints = 5;
+		Aim(z.transform.position + Vector3.up, GameObject.Find("Player/Weapon Camera/heart").transform);
+		Host.Click("NGUI_root/Camera/Anchor/Panel_top/Button_grenade");
+		Host.Wait(0.7f);
+		Assert.Equal(new[] { 0, 0 }, new[] { Stuff.equip[5], Stuff.equip[25] });
+		Assert.True(z.GetComponent<Zombie_Brain>().is_dead);
+		Assert.Equal(new[] { 1, 0 }, new[] { Count.level_kills, Count.level_headshots });
+		Assert.NotNull(GameObject.Find("explosivePrefab(Clone)"));
+		Scenes.Explosive(Player.position + new Vector3(0, 1, 5));
+		GameObject explosive = GameObject.Find("explosive");
+		for (int i = 0; i < 20 && explosive != null; i++) Fire(explosive.transform.position);
+		Assert.Null(GameObject.Find("explosive"));
+		Assert.NotNull(GameObject.Find("explosion(Clone)"));
 	}
 
 	static void Walk(Vector3 to)
@@ -200,6 +226,29 @@ public class EnemyTests
 		Assert.Contains("Panel/Subtitle: " + Language.Get("SUBTITLES_ADVICE_HEALTHLOW"), Host.Show());
 		Host.Wait(4f);
 		Assert.DoesNotContain("Panel/Subtitle: " + Language.Get("SUBTITLES_ADVICE_HEALTHLOW"), Host.Show());
+	}
+
+	static string Said() { return GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text; }
+
+	// In a BOSS mission the radio calls the boss when it comes, praises a head shot, and tells the player when his gun is empty.
+	[Fact]
+	public void RadioCallsBossPraisesHeadShotsAndWarnsOfNoAmmo()
+	{
+		Enter("BOSS", total: 2, onscreen: 2, kit: () => { Stuff.boss_prefab = (GameObject)Resources.Load("zombie_23_Boss_A"); Stuff.boss_health = 1000; Stuff.weapon_ammo[2] = 20; });
+		Host.Wait(9.1f);
+		Assert.True(Zombies().Single(z => z.GetComponent<Zombie_Brain>().is_boss).name.StartsWith("zombie_23_Boss_A"));
+		Assert.Equal(Language.Get("SUBTITLES_ADVICE_HEADSUP"), Said());
+		Host.Wait(1f);
+		Assert.Contains(Said(), new[] { "SUBTITLES_BOSS_COMING", "SUBTITLES_BOSS_HEADED" }.Select(Language.Get));
+		Host.Wait(4f);
+		Shoot(Zombies().First(z => !z.GetComponent<Zombie_Brain>().is_boss), "head");
+		Host.Wait(1f);
+		Assert.Contains(Said(), new[] { "SUBTITLES_PRAISE_NICESHOT", "SUBTITLES_PRAISE_GREATJOB" }.Select(Language.Get));
+		Host.Wait(2f);
+		for (int i = 0; i < 20 && !Stuff.out_of_ammo; i++) Host.Hold("Manager/InputManager/Fire", 0.5f);
+		Host.Wait(0.2f);
+		Assert.Equal(Language.Get("SUBTITLES_ADVICE_NOAMMO"), Said());
+		Assert.Equal(Stuff.volume_voice, GameObject.Find("Radio").audio.volume);
 	}
 
 	[Fact]
