@@ -21,7 +21,9 @@ public static partial class Scenes
 		}
 
 		// the radio and its subtitle line
-		Clips(Bare("Radio", "AudioSource", "Radio_Dispatcher_ZO").GetComponent<Radio_Dispatcher_ZO>());
+		Radio_Dispatcher_ZO radio = Bare("Radio", "AudioSource", "Radio_Dispatcher_ZO").GetComponent<Radio_Dispatcher_ZO>();
+		radio.rescue_soldierhurt_zombie = new AudioClip[4]; // the saved scene's four clips (the script's own default holds two, and it plays 2 and 3)
+		Clips(radio);
 		Bare("NGUI_root/Camera/Anchor/Panel/Subtitle", "UILabel", "subtitle_cleaner").transform.localScale = new Vector3(38, 40, 1);
 
 		// birds circling high over the level

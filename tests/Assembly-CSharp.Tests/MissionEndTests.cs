@@ -1,4 +1,5 @@
 // Mission end jobs: payout, achievements, next, the level-up panel on the war map, the older level-up screen, the replay reward.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -168,5 +169,35 @@ public class MissionEndTests
 		Assert.False(string.IsNullOrEmpty((string)Everyplay.metadata["tagline"]));
 		Host.Click(Replay + "/mission_end_nextbuttonReplay");
 		Assert.Equal("war_map", Application.loadedLevelName);
+	}
+
+	// From the host as a player plays it: a new player leaves the tutorial with the starter kit, wins the map's first mission
+	// (SURVIVE: shoots the zombie ahead, turns, shoots the one behind, turns back and outruns the rest until the timer ends),
+	// then loses an ATTACK mission by standing still until the zombies kill him (no gold: no revive offer).
+	[Fact]
+	public void HostPlayerWinsThenLosesAMissionAndReturnsToTheMap()
+	{
+		Game.New();
+		string map = "UI_Root/Camera/Anchor/Window_Root/", grid = map + "UIPanel (Clipped View)/UIGrid/", hud = "NGUI_root/Camera/Anchor/";
+		string[] leave = { "wait 7", "click " + hud + "Panel_top/Button_pause", "click " + hud + "Panel_pause/Button_exit", "wait 1" };
+		string[] win = { "click " + grid + "location_00", "wait 0.5", "click " + map + "Panel_mission/Button_begin", "wait 34",
+			"hold Manager/InputManager/Fire 1.5", "click " + hud + "Panel/Button_180_right", "wait 0.5", "hold Manager/InputManager/Fire 1.5",
+			"click " + hud + "Panel/Button_180_right", "hold Control_Freak/CONTROL-FREAK/walk 40", "wait 10" };
+		foreach (string line in leave.Concat(win)) Host.Command(line);
+		Assert.Contains(End + "/title: " + Language.Get("INGAME_MISSIONCOMPLETE"), Host.Show(End));
+		Assert.Contains(End + "/kills_total: 2", Host.Show(End));
+		Host.Command("click " + End + "/mission_end_nextbutton");
+		Host.Command("wait 2");
+		Assert.Equal("war_map", Host.Command("scene"));
+		Assert.Equal(5040, PlayerPrefs.GetString("mg_bin_array").Split(',').Select(int.Parse).ElementAt(4) / 9 - 1283);
+		Assert.Equal("21,0,2", string.Join(",", PlayerPrefs.GetString("mg_player_array").Split(',').Take(3)));
+		Assert.Contains(grid + "location_04/Label: Attack", Host.Show(grid.TrimEnd('/')));
+		foreach (string line in new[] { "click " + grid + "location_04", "wait 0.5", "click " + map + "Panel_mission/Button_begin", "wait 63" }) Host.Command(line);
+		Assert.Contains(End + "/title: " + Language.Get("INGAME_MISSIONFAILED"), Host.Show(End));
+		Assert.Contains(End + "/money_total: 0", Host.Show(End));
+		Host.Command("click " + End + "/mission_end_nextbutton");
+		Host.Command("wait 2");
+		Assert.Equal("war_map", Host.Command("scene"));
+		Assert.Equal("21,0,2,0,0,0,0,0,0,0,5040,0,2,0,0,0,1", string.Join(",", PlayerPrefs.GetString("mg_player_array").Split(',').Take(17)));
 	}
 }
