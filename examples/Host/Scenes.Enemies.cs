@@ -33,15 +33,15 @@ public static partial class Scenes
 			GameObject bird = Bare("BirdFlock/bird_" + i, "FlockChild", "BirdDamageReceiver", "BirdAttack", "AudioSource", "BoxCollider");
 			bird.transform.position = new Vector3(i * 3f, 15, 0);
 			bird.GetComponent<BoxCollider>().isTrigger = true;
-			bird.GetComponent<BirdDamageReceiver>().deathEffect = Asset(Bare("bird_dead", "Rigidbody")).transform;
+			bird.GetComponent<BirdDamageReceiver>().deathEffect = Engine.MakeAsset(Bare("bird_dead", "Rigidbody")).transform;
 			Clips(bird.GetComponent<BirdAttack>());
 		}
 
 		// the objectives that level_INIT sets up by mission type
 		level_INIT init = Host.Make("INIT", "level_INIT").GetComponent<level_INIT>();
 		init.defend_targets = new[] { DefendTarget("defend_target_A", Vector3.zero), DefendTarget("defend_target_B", new Vector3(3, 0, 0)) };
-		init.defend_health_bar_prefab = Asset(Bare("defend_health_bar", "defend_healthbar_resize"));
-		init.soldierhurt_health_bar_prefab = Asset(Bare("soldierhurt_health_bar", "defend_healthbar_resize"));
+		init.defend_health_bar_prefab = Engine.MakeAsset(Bare("defend_health_bar", "defend_healthbar_resize"));
+		init.soldierhurt_health_bar_prefab = Engine.MakeAsset(Bare("soldierhurt_health_bar", "defend_healthbar_resize"));
 
 		GameObject sniper = Bare("sniper_position_0", "sniper_pos_info");
 		sniper.transform.position = new Vector3(0, 10, -60);
@@ -51,7 +51,7 @@ public static partial class Scenes
 		init.sniper_positions = new[] { sniper };
 		GameObject car = Bare("red_car", "defend_target_health", "BoxCollider", "AudioSource");
 		car.tag = "DefendTarget";
-		init.sniper_vehicle_prefab = Asset(Wired(car));
+		init.sniper_vehicle_prefab = Engine.MakeAsset(Wired(car));
 
 		Transform dump = Bare("gather_dump_food_0").transform;
 		Bare("gather_dump_food_0/player_position").transform.position = new Vector3(0, 0, -2);
@@ -79,9 +79,9 @@ public static partial class Scenes
 		soldier.GetComponent<BoxCollider>().size = new Vector3(1, 2, 1);
 		soldier_hurt_health hurt = soldier.GetComponent<soldier_hurt_health>();
 		hurt.blood_emit = Bare("soldier_hurt/blood_emit").transform;
-		hurt.damage_prefab = Asset(Bare("blood_splat"));
+		hurt.damage_prefab = Engine.MakeAsset(Bare("blood_splat"));
 		Bare("soldier_hurt/healthbar").transform.position = new Vector3(0, 2.2f, 0);
-		init.rescue_soldier_prefab = Asset(soldier);
+		init.rescue_soldier_prefab = Engine.MakeAsset(soldier);
 	}
 
 	// Enemy Strike leftovers that no Zombie Objective scene holds, on objects of their own in a loaded mission: their ways
@@ -130,8 +130,8 @@ public static partial class Scenes
 		Engine.BeginLoad();
 		GrenadeDamageReceiver explosive = Bare("explosive", "BoxCollider", "GrenadeDamageReceiver").GetComponent<GrenadeDamageReceiver>();
 		explosive.transform.position = at;
-		explosive.deathEffect = Asset(Bare("explosion")).transform;
-		explosive.dud = Asset(Bare("dud")).transform;
+		explosive.deathEffect = Engine.MakeAsset(Bare("explosion")).transform;
+		explosive.dud = Engine.MakeAsset(Bare("dud")).transform;
 		Engine.EndLoad();
 	}
 
@@ -157,8 +157,8 @@ public static partial class Scenes
 	{
 		Bare(body.name + "/shoot_from").transform.localPosition = new Vector3(0, 2, 2);
 		Component gun = body.GetComponent(Host.Script(script));
-		gun.GetType().GetField("bulletPrefab").SetValue(gun, Asset(Bare(body.name + "_shell", "Rigidbody")).transform);
-		gun.GetType().GetField("muzzleflash").SetValue(gun, Asset(Bare(body.name + "_flash")).transform);
+		gun.GetType().GetField("bulletPrefab").SetValue(gun, Engine.MakeAsset(Bare(body.name + "_shell", "Rigidbody")).transform);
+		gun.GetType().GetField("muzzleflash").SetValue(gun, Engine.MakeAsset(Bare(body.name + "_flash")).transform);
 		Clips(gun);
 		return body;
 	}
@@ -216,11 +216,11 @@ public static partial class Scenes
 			GameObject ball = Bare("puke_projectile", "Rigidbody", "BoxCollider", "zombie_projectile");
 			ball.GetComponent<BoxCollider>().isTrigger = true;
 			ball.GetComponent<BoxCollider>().size = new Vector3(0.3f, 0.3f, 0.3f);
-			ball.GetComponent<zombie_projectile>().explosion = Asset(splash);
+			ball.GetComponent<zombie_projectile>().explosion = Engine.MakeAsset(splash);
 			GameObject mouth = Bare(name + "/puke_mouth", "zombie_fire_shoot");
 			mouth.transform.localPosition = new Vector3(0, 1.6f, 0.5f);
 			zombie_fire_shoot shoot = mouth.GetComponent<zombie_fire_shoot>();
-			shoot.fireball = Asset(ball);
+			shoot.fireball = Engine.MakeAsset(ball);
 			shoot.time_wait = 1f;
 			shoot.bullet_speed = 300f;
 		}
@@ -234,11 +234,6 @@ public static partial class Scenes
 		foreach (string c in components)
 			if (go.GetComponent(Host.Script(c)) == null) go.AddComponent(Host.Script(c));
 		return go;
-	}
-
-	static GameObject Asset(GameObject go)
-	{
-		return Engine.MakeAsset(go);
 	}
 
 	// The sound fields of a script, as its saved object holds them: blank clips of two seconds.
@@ -265,7 +260,7 @@ public static partial class Scenes
 	static GameObject Wired(GameObject target)
 	{
 		defend_target_health health = target.GetComponent<defend_target_health>();
-		health.damage_prefab = Asset(Bare(target.name + "_hit"));
+		health.damage_prefab = Engine.MakeAsset(Bare(target.name + "_hit"));
 		Clips(health);
 		return target;
 	}
@@ -277,7 +272,7 @@ public static partial class Scenes
 		p.GetComponent<BoxCollider>().isTrigger = true;
 		p.GetComponent<BoxCollider>().size = new Vector3(2, 2, 2);
 		p.GetComponent<gather_pickup>().is_dump = dump;
-		return Asset(p);
+		return Engine.MakeAsset(p);
 	}
 
 	static Vector3 Ring(float i, int n, float radius)

@@ -10,8 +10,6 @@ public static partial class Scenes
 {
 	const string LoRoot = "UI_Root/Camera/Anchor/Window_Root";
 
-	static T LoMake<T>(string path, params string[] scripts) where T : Component { return Host.Make(path, scripts).GetComponent<T>(); }
-
 	// An inventory of items prefix+n: a tap on one picks it (current_inventory_item).
 	static GameObject LoInventory(string path, string prefix, int first, int last)
 	{
@@ -33,19 +31,19 @@ public static partial class Scenes
 
 	static void WarMapLoadout()
 	{
-		localization_map texts = LoMake<localization_map>("UI_Root/Camera/Anchor/localization", "localization_map");
+		localization_map texts = Get<localization_map>("UI_Root/Camera/Anchor/localization", "localization_map");
 
 		// the loadout, opened from the map and from the mission panel
 		string l = LoRoot + "/Panel_loadout";
 		GameObject panel = StPanel("Panel_loadout");
-		loadout_switch_inventory_ZO lo = LoMake<loadout_switch_inventory_ZO>(l, "loadout_switch_inventory_ZO");
+		loadout_switch_inventory_ZO lo = Get<loadout_switch_inventory_ZO>(l, "loadout_switch_inventory_ZO");
 		foreach (string slot in lo.slots)
 		{
 			Host.Make(l + "/" + slot, "current_button_generic");
 			StLabel(l + "/" + slot + "/Label");
 		}
 		foreach (string slot in new[] { "Select Weapon 2", "Select Equip 3", "Select Equip 4", "Tech 3", "Tech 4", "Tech 5" })
-			LoMake<Loadout_UnlockSlot>(l + "/" + slot + " LOCK", "Loadout_UnlockSlot").loadout_script = lo;
+			Get<Loadout_UnlockSlot>(l + "/" + slot + " LOCK", "Loadout_UnlockSlot").loadout_script = lo;
 		lo.inventory_window = Host.Make(l + "/inventory_window", new Type[0]);
 		lo.gun_inventory = LoInventory(l + "/UIPanel_guns", "gun", 1, 33);
 		lo.armor_inventory = LoInventory(l + "/UIPanel_armor", "arm", 1, 11);
@@ -58,7 +56,7 @@ public static partial class Scenes
 		// the back buttons close the inventories, save and slide the loadout out
 		foreach (string back in new[] { "button_back_default", "button_back_mission" })
 		{
-			LoMake<loadout_reset>(l + "/" + back, "loadout_reset", "store_save_transactions").loadout_script = lo;
+			Get<loadout_reset>(l + "/" + back, "loadout_reset", "store_save_transactions").loadout_script = lo;
 			StSlides(l + "/" + back, panel, false);
 		}
 		lo.back_button_default = Host.FindAny(l + "/button_back_default");
@@ -71,8 +69,8 @@ public static partial class Scenes
 		lo.button_buy_no = Host.FindAny(cg + "/button_no");
 		lo.button_addmoney = Host.FindAny(cg + "/button_addmoney");
 		lo.button_okay = Host.FindAny(cg + "/button_okay");
-		current_button_loadout fromMap = LoMake<current_button_loadout>(LoRoot + "/Panel_buttons/Button_loadout", "current_button_loadout");
-		current_button_loadout_fromMission fromMission = LoMake<current_button_loadout_fromMission>(LoRoot + "/Panel_mission/Button_loadout", "current_button_loadout_fromMission");
+		current_button_loadout fromMap = Get<current_button_loadout>(LoRoot + "/Panel_buttons/Button_loadout", "current_button_loadout");
+		current_button_loadout_fromMission fromMission = Get<current_button_loadout_fromMission>(LoRoot + "/Panel_mission/Button_loadout", "current_button_loadout_fromMission");
 		fromMap.loadout_script = fromMission.loadout_script = lo;
 		fromMap.store_guns = fromMission.store_guns = Host.FindAny(LoRoot + "/Panel_store_guns");
 		fromMap.store_armor = fromMission.store_armor = Host.FindAny(LoRoot + "/Panel_store_armor");
@@ -103,7 +101,7 @@ public static partial class Scenes
 			{
 				string at = s + "/UIPanel_achievements/" + kind + "_0" + n;
 				Transform blue = Host.Make(at + "/Background_blue", "UISprite").transform, grey = Host.Make(at + "/Background_grey", "UISprite").transform;
-				achievement_list item = LoMake<achievement_list>(at, "achievement_list");
+				achievement_list item = Get<achievement_list>(at, "achievement_list");
 				item.background_blue = blue;
 				item.background_grey = grey;
 				item.label_percent = StLabel(at + "/Label_percent");
@@ -121,10 +119,10 @@ public static partial class Scenes
 		texts.SETTINGS_MUSIC = StLabel(st + "/checkbox_music/Label");
 		texts.SETTINGS_VOICE = StLabel(st + "/checkbox_voice/Label");
 		texts.SETTINGS_SUBTITLES = StLabel(st + "/checkbox_subtitle/Label");
-		change_language_button language = LoMake<change_language_button>(st + "/button_language", "change_language_button");
+		change_language_button language = Get<change_language_button>(st + "/button_language", "change_language_button");
 		language.language_text = texts.LANGUAGE_NAME = StLabel(st + "/Label_language");
 		texts.language_button = StLabel(st + "/button_language/Label");
-		button_recordvideo_toggle record = LoMake<button_recordvideo_toggle>(st + "/button_recordvideo", "button_recordvideo_toggle");
+		button_recordvideo_toggle record = Get<button_recordvideo_toggle>(st + "/button_recordvideo", "button_recordvideo_toggle");
 		record.record_text = StLabel(st + "/button_recordvideo/Label");
 		texts.VIDEO_REPLAY = StLabel(st + "/Label_recordvideo");
 		record.missionpanel_videotoggle = Host.Make(LoRoot + "/Panel_mission/Button_videotoggle", "button_recordvideo_toggle_2");
@@ -137,10 +135,10 @@ public static partial class Scenes
 	static void MissionSettings()
 	{
 		string p = Hud + "/Panel_pause";
-		localization_ingame texts = LoMake<localization_ingame>(Hud + "/localization", "localization_ingame");
-		checkbox_music_ingame music = LoMake<checkbox_music_ingame>(p + "/checkbox_music", "checkbox_music_ingame");
-		checkbox_voice_ingame voice = LoMake<checkbox_voice_ingame>(p + "/checkbox_voice", "checkbox_voice_ingame");
-		checkbox_subtitle_ingame subtitle = LoMake<checkbox_subtitle_ingame>(p + "/checkbox_subtitle", "checkbox_subtitle_ingame");
+		localization_ingame texts = Get<localization_ingame>(Hud + "/localization", "localization_ingame");
+		checkbox_music_ingame music = Get<checkbox_music_ingame>(p + "/checkbox_music", "checkbox_music_ingame");
+		checkbox_voice_ingame voice = Get<checkbox_voice_ingame>(p + "/checkbox_voice", "checkbox_voice_ingame");
+		checkbox_subtitle_ingame subtitle = Get<checkbox_subtitle_ingame>(p + "/checkbox_subtitle", "checkbox_subtitle_ingame");
 		music.sprite_on = Host.Make(p + "/checkbox_music/sprite_on", "UISprite").transform;
 		voice.sprite_on = Host.Make(p + "/checkbox_voice/sprite_on", "UISprite").transform;
 		subtitle.sprite_on = Host.Make(p + "/checkbox_subtitle/sprite_on", "UISprite").transform;

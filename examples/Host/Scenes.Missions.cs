@@ -6,21 +6,19 @@ public static partial class Scenes
 {
 	const string WmRoot = "UI_Root/Camera/Anchor/Window_Root", WmGrid = WmRoot + "/UIPanel (Clipped View)/UIGrid";
 
-	static UILabel WmLabel(string path) { return Host.Make(path, "UILabel").GetComponent<UILabel>(); }
-
 	static void WarMapMissions()
 	{
 		Host.Make("warmap_init", "warmap_init");
 		Transform blocker = Host.Make(WmRoot + "/Blocker", "UISprite", "blocker_reset_timer").transform;
 		blocker.localPosition = new Vector3(-2000, 0, -40);
-		UILabel subtitle = WmLabel("Tutorial_warmap/subtitle"); // shared with the tour (Scenes.Tutorial.cs)
+		UILabel subtitle = Get<UILabel>("Tutorial_warmap/subtitle", "UILabel"); // shared with the tour (Scenes.Tutorial.cs)
 		subtitle_cleaner_warmap cleaner = Host.Make("Tutorial_warmap/subtitle", "subtitle_cleaner_warmap").GetComponent<subtitle_cleaner_warmap>();
 		cleaner.subtitle = subtitle;
 		cleaner.subtitle_transform = subtitle.transform;
 
 		// the mission panel: title, description, difficulty skulls and location picture, recommended weapon, begin button
 		string panel = WmRoot + "/Panel_mission";
-		UILabel title = WmLabel(panel + "/mission_title"), description = WmLabel(panel + "/mission_description");
+		UILabel title = Get<UILabel>(panel + "/mission_title", "UILabel"), description = Get<UILabel>(panel + "/mission_description", "UILabel");
 		UISprite rec = Host.Make(panel + "/Button_RecWeapon/sprite_Recweapon", "UISprite").GetComponent<UISprite>();
 		Host.Make(panel, "mission_select_texture_load");
 		Host.Make(panel + "/Button_begin", "UIButtonScale", "load_mission_loader");
@@ -33,7 +31,7 @@ public static partial class Scenes
 			GameObject background = Host.Make(at + "/Background", "UISlicedSprite", "TweenScale", "TweenColor");
 			Host.Make(at + "/smoke_warmap/Smoke", "MeshRenderer");
 			Mission_Selector_Infinite_ZO selector = location.GetComponent<Mission_Selector_Infinite_ZO>();
-			selector.label = WmLabel(at + "/Label");
+			selector.label = Get<UILabel>(at + "/Label", "UILabel");
 			selector.title = title;
 			selector.description = description;
 			selector.MG = mg;
@@ -50,7 +48,7 @@ public static partial class Scenes
 		// the gold confirmation that unlocks a location early
 		string confirm = WmRoot + "/Panel_buy_confirmation_gold";
 		GameObject screen = Host.Make(confirm, new string[0]);
-		UILabel text = WmLabel(confirm + "/Label_text"), price = WmLabel(confirm + "/Label_price");
+		UILabel text = Get<UILabel>(confirm + "/Label_text", "UILabel"), price = Get<UILabel>(confirm + "/Label_price", "UILabel");
 		buy_yes_gun_gold_ZO yes = Host.Make(confirm + "/button_yes", "UIButtonScale", "buy_yes_gun_gold_ZO").GetComponent<buy_yes_gun_gold_ZO>();
 		GameObject no = Host.Make(confirm + "/button_no", "UIButtonScale"), addmoney = Host.Make(confirm + "/button_addmoney", "UIButtonScale"), okay = Host.Make(confirm + "/button_okay", "UIButtonScale");
 		yes.buy_screen = screen;
@@ -72,7 +70,7 @@ public static partial class Scenes
 			buy.button_addmoney = addmoney;
 			buy.button_okay = okay;
 			signs[(n - 5) * 2] = Host.Make(at + "/sign_locked", "UISprite");
-			requires[n - 5] = WmLabel(at + "/Label_requires");
+			requires[n - 5] = Get<UILabel>(at + "/Label_requires", "UILabel");
 			signs[(n - 5) * 2 + 1] = requires[n - 5].gameObject;
 		}
 		yes.location_5 = mg.locations[5];
@@ -84,10 +82,10 @@ public static partial class Scenes
 
 		// the map texts; labels of the other panels that the host does not wire are made under the script's object
 		localization_map texts = Host.Make("UI_Root/Camera/Anchor/localization", "localization_map").GetComponent<localization_map>();
-		texts.MISSION_BEGIN_BUTTON = WmLabel(panel + "/Button_begin/Label");
-		texts.MISSION_1GUNS = WmLabel(panel + "/Label_1gun");
-		texts.mission_difficulty = WmLabel(panel + "/Label_difficulty");
-		texts.mission_rec_weapon = WmLabel(panel + "/Button_RecWeapon/Label");
+		texts.MISSION_BEGIN_BUTTON = Get<UILabel>(panel + "/Button_begin/Label", "UILabel");
+		texts.MISSION_1GUNS = Get<UILabel>(panel + "/Label_1gun", "UILabel");
+		texts.mission_difficulty = Get<UILabel>(panel + "/Label_difficulty", "UILabel");
+		texts.mission_rec_weapon = Get<UILabel>(panel + "/Button_RecWeapon/Label", "UILabel");
 		texts.MAP_REQUIRESLVL_10 = requires[0];
 		texts.MAP_REQUIRESLVL_17 = requires[1];
 		texts.tutorial_subtitles = subtitle;
@@ -98,7 +96,7 @@ public static partial class Scenes
 	static void MissionPreLoader()
 	{
 		Host.Make("mission_preloader", "mission_preloader");
-		Host.Make("UI_Root/Camera/Anchor/localization", "localization_missionpreload").GetComponent<localization_missionpreload>().loading = WmLabel("UI_Root/Camera/Anchor/Label_loading");
+		Host.Make("UI_Root/Camera/Anchor/localization", "localization_missionpreload").GetComponent<localization_missionpreload>().loading = Get<UILabel>("UI_Root/Camera/Anchor/Label_loading", "UILabel");
 	}
 
 	// The loading screen: a bar that fills in 5 s, a tip, then the mission scene in Stuff.location.
@@ -106,7 +104,7 @@ public static partial class Scenes
 	{
 		Host.Make("mission_loader", "mission_loader_script");
 		Host.Make("UI_Root/Camera/Anchor/loadbar", "UISlicedSprite", "loadbar_scale");
-		UILabel tips = WmLabel("UI_Root/Camera/Anchor/Label_tip");
+		UILabel tips = Get<UILabel>("UI_Root/Camera/Anchor/Label_tip", "UILabel");
 		tip_selector tip = Host.Make("UI_Root/Camera/Anchor/Label_tip", "tip_selector").GetComponent<tip_selector>();
 		tip.text = tips;
 		// the tips as the scene holds them, in the sizes that its Main() fills
@@ -120,7 +118,7 @@ public static partial class Scenes
 		tip.boss_tips = WmTips("TIP_BOSS_", 1);
 		localization_missionload texts = Host.Make("UI_Root/Camera/Anchor/localization", "localization_missionload").GetComponent<localization_missionload>();
 		texts.tips = tips;
-		texts.loading = WmLabel("UI_Root/Camera/Anchor/Label_loading");
+		texts.loading = Get<UILabel>("UI_Root/Camera/Anchor/Label_loading", "UILabel");
 	}
 
 	static string[] WmTips(string key, int count, string extra = null)

@@ -159,8 +159,8 @@ public static partial class Scenes
 		tanks.spawn_point = Host.FindAny("Tutorial/spawn_tank").transform;
 		Tutorial_Airstrike strike = tutorial.AddComponent<Tutorial_Airstrike>();
 		strike.position_list = Host.FindAny("position_list").GetComponent<position_list_script>();
-		strike.bomb_prefab = Asset(Bare("bomb"));
-		strike.bomb_prefab_sound = Asset(Bare("bomb_sound", "AudioSource"));
+		strike.bomb_prefab = Engine.MakeAsset(Bare("bomb"));
+		strike.bomb_prefab_sound = Engine.MakeAsset(Bare("bomb_sound", "AudioSource"));
 		control.playeranim = strike.cam_anim = Host.FindAny("Player/Weapon Camera/cam_animnode");
 		control.fade_black = Host.FindAny("Player/Weapon Camera/cam_animnode/mainCam/fade_black");
 		control.gun_script = Host.FindAny("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
