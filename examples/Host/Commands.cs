@@ -1,4 +1,4 @@
-// The typed commands: click, hold, key, wait, show, add, prefs, scene, quit.
+// The typed commands: click, hold, drag, key, wait, show, add, prefs, scene, quit.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -18,6 +18,10 @@ public static partial class Host
 			case "hold":
 				int cut = rest.LastIndexOf(' ');
 				Hold(rest.Substring(0, cut), float.Parse(rest.Substring(cut + 1), CultureInfo.InvariantCulture));
+				return "";
+			case "drag":
+				string[] d = rest.Split(' ');
+				Drag(string.Join(" ", d.Take(d.Length - 2)), float.Parse(d[d.Length - 2], CultureInfo.InvariantCulture), float.Parse(d[d.Length - 1], CultureInfo.InvariantCulture));
 				return "";
 			case "key": Key(rest); return "";
 			case "wait": Wait(float.Parse(rest, CultureInfo.InvariantCulture)); return "";

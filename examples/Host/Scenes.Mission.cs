@@ -70,10 +70,15 @@ public static partial class Scenes
 		Get<InputItem>("Manager/InputManager/SwitchWeapon", "InputItem").id = "SwitchWeapon";
 		Host.Make("Control_Freak", "DemoFppGameJS");
 		TouchController ctrl = Get<TouchController>("Control_Freak/CONTROL-FREAK", "TouchController");
-		// control_freak_test's layout: stick 0 walks; zones 0 fire, 1 zoom, 2 reload, 3 aim (DemoFppGameJS), 4 pause
+		ControlLayout(ctrl);
+		cam.transform.localPosition = new Vector3(0, 1.6f, 0); // eye height, once its children are in place
+	}
+
+	// control_freak_test's and control_freak_tutorial's layout: stick 0 walks; zones 0 fire, 1 zoom, 2 reload, 3 aim (DemoFppGameJS), 4 pause
+	static void ControlLayout(TouchController ctrl)
+	{
 		ctrl.sticks = new[] { new TouchStick { name = "walk" } };
 		ctrl.touchZones = new[] { new TouchZone { name = "fire" }, new TouchZone { name = "zoom" }, new TouchZone { name = "reload" }, new TouchZone { name = "aim" }, new TouchZone { name = "pause" } };
-		cam.transform.localPosition = new Vector3(0, 1.6f, 0); // eye height, once its children are in place
 	}
 
 	static void MissionHud()

@@ -37,6 +37,7 @@ public static partial class Scenes
 		Host.Make("Manager/InputManager/Reload", "InputItem").GetComponent<InputItem>().id = "Reload";
 		GameObject controls = Host.Make("Control_Freak/CONTROL-FREAK", "TouchController", "control_freak_tutorial", "DemoFppGameJS");
 		controls.GetComponent<control_freak_tutorial>().ctrl = controls.GetComponent<TouchController>();
+		ControlLayout(controls.GetComponent<TouchController>());
 
 		// the HUD
 		Host.Make(TutHud + "/Panel/Subtitle", "UILabel");

@@ -48,4 +48,6 @@ public class SpringPanel : IgnoreTimeScale
 public class UISlider : IgnoreTimeScale
 {
 	public float sliderValue = 1f;
+	// The thumb's run in screen pixels, along which a drag moves it (a chosen size: NGUI takes it from the slider's art).
+	public float length = 200f;
 }

@@ -57,10 +57,17 @@ public class EnemyTests
 
 	static void Aim(Vector3 at, Transform from)
 	{
-		DemoFppCharaJS chara = Player.GetComponent<DemoFppCharaJS>();
 		Vector3 d = at - from.position;
-		chara.aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
-		chara.aimVert = -Mathf.Atan2(d.y, new Vector2(d.x, d.z).magnitude) * Mathf.Rad2Deg;
+		Look(Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg, -Mathf.Atan2(d.y, new Vector2(d.x, d.z).magnitude) * Mathf.Rad2Deg);
+	}
+
+	// The look drag on the aim zone that turns the player to these angles: a drag of a screen height turns him
+	// horzAimSpeed (vertAimSpeed) x 4 x aimSensitivity degrees.
+	static void Look(float horz, float vert)
+	{
+		DemoFppCharaJS chara = Player.GetComponent<DemoFppCharaJS>();
+		float px = Screen.height / (4f * chara.aimSensitivity);
+		Host.Drag("Control_Freak/CONTROL-FREAK/aim", Mathf.DeltaAngle(chara.aimHorz, horz) * px / chara.horzAimSpeed, (chara.aimVert - vert) * px / chara.vertAimSpeed);
 		Host.Wait(0.2f);
 	}
 
@@ -154,8 +161,8 @@ public class EnemyTests
 	static void Walk(Vector3 to)
 	{
 		Vector3 d = to - Player.position;
-		Player.GetComponent<DemoFppCharaJS>().aimHorz = Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg;
-		Host.Wait(0.5f);
+		Look(Mathf.Atan2(d.x, d.z) * Mathf.Rad2Deg, 0f);
+		Host.Wait(0.3f);
 		Host.Hold("Control_Freak/CONTROL-FREAK/walk", new Vector2(d.x, d.z).magnitude / 3.7f + 0.5f);
 	}
 

@@ -213,12 +213,16 @@ public class LoadoutTests
 	{
 		Start();
 		Mission();
+		Transform player = GameObject.Find("Player").transform;
+		System.Func<float> look = () => { float y = player.eulerAngles.y; Host.Command("drag Control_Freak/CONTROL-FREAK/aim 90 0"); Host.Wait(1f); return Mathf.DeltaAngle(y, player.eulerAngles.y); };
+		float turned = look();
 		Click(Hud + "Panel/Button_pause");
-		Find<UISlider>(Hud + "Panel_pause/Slider_look").sliderValue = 0.8f; // the player drags them
-		Find<UISlider>(Hud + "Panel_pause/Slider_smoothing").sliderValue = 0.25f;
+		Host.Command("drag " + Hud + "Panel_pause/Slider_look 60 0");
+		Host.Command("drag " + Hud + "Panel_pause/Slider_smoothing -50 0");
 		Click(Hud + "Panel_pause/Button_resume");
-		Assert.Equal(new[] { 0.8f, 0.25f }, new[] { PlayerPrefs.GetFloat("look_pref"), PlayerPrefs.GetFloat("smooth_pref") });
-		Assert.Equal(0.8f, Find<DemoFppCharaJS>("Player").aimSensitivity);
+		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"), 3);
+		Assert.Equal(0.25f, PlayerPrefs.GetFloat("smooth_pref"), 3);
+		Assert.Equal(turned * 0.8f / 0.5f, look(), 1);
 		Mission();
 		Assert.Equal(0.05f, Find<DemoFppCharaJS>("Player").aimSmoothingTime, 3);
 	}

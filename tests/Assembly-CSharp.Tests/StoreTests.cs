@@ -24,10 +24,10 @@ public class StoreTests
 	static int Cash() { Assert.Equal(Stuff.mg_bin_array[4] / 9 - 1283, (Stuff.mg_bin_array[5] - 15987) / 7); return Stuff.mg_bin_array[4] / 9 - 1283; }
 	static int Gold() { return (Stuff.mg_bin_array[10] - 2763) / 13; }
 
-	// Drags a list so that the item `steps` below the first one comes under the ray.
-	static void Scroll(string list, int steps)
+	// Drags a list up so that the item `items` further down comes under the ray (the items are 160 apart), then waits as a player would.
+	static void Scroll(string list, int items)
 	{
-		Host.FindAny(W + list).GetComponent<SpringPanel>().target.y = -12.5f + 160 * steps;
+		Host.Drag(W + list, 0, 160 * items);
 		Host.Wait(1.5f);
 	}
 
@@ -72,11 +72,11 @@ public class StoreTests
 		Assert.Equal(itemDB.sprite[1], GameObject.Find(W + G + "/Buttons/weapon_image").GetComponent<UISprite>().spriteName);
 		Assert.Equal("" + itemDB.cashprice[1], Text(Buy + "/Label"));
 		Assert.Equal(itemDB.damage[1] * 0.82667f, GameObject.Find(W + G + "/gun_info/bar_damage/default").transform.localScale.x, 3);
-		Scroll(G + "/UIPanel_store_smallguns", 1); // gun3: level 4
+		Scroll(G + "/UIPanel_store_smallguns", 2); // gun3: level 4
 		Assert.True(On(G + "/Buttons/Button_locked") && On(G + "/Buttons/padlock") && !On(Buy));
 		Assert.Equal("4", Text(G + "/Buttons/Button_locked/Label_level"));
 		Assert.Equal("" + itemDB.goldprice[3], Text(G + "/Buttons/Button_gold_buy/Label"));
-		Scroll(G + "/UIPanel_store_smallguns", 5); // gun7: gold only
+		Scroll(G + "/UIPanel_store_smallguns", 4); // gun7: gold only
 		Assert.Equal(itemDB.name[7], Text(G + "/Buttons/Label_title"));
 		Assert.True(On(G + "/Buttons/Button_gold_buy") && !On(G + "/Buttons/Button_locked") && !On(Buy));
 		Stuff.items_list[7] = "5mi";
@@ -89,7 +89,7 @@ public class StoreTests
 	{
 		Start(cash: 5000);
 		Open("guns");
-		Scroll(G + "/UIPanel_store_smallguns", 0);
+		Scroll(G + "/UIPanel_store_smallguns", 1);
 		Click(Buy);
 		Assert.Equal(Language.Get("STORE_BUY") + "  " + itemDB.name[2], Text(Confirm + "/Label_text"));
 		Click(Confirm + "/button_no");
@@ -120,7 +120,7 @@ public class StoreTests
 	{
 		Start(gold: 3000);
 		Open("guns");
-		Scroll(G + "/UIPanel_store_smallguns", 5);
+		Scroll(G + "/UIPanel_store_smallguns", 6);
 		Click(G + "/Buttons/Button_gold_buy");
 		Assert.Equal("" + itemDB.goldprice[7], Text(Confirm + "_gold/Label_price"));
 		Click(Confirm + "_gold/button_yes");
@@ -141,7 +141,7 @@ public class StoreTests
 		Start(cash: 1000);
 		Stuff.items_list[2] = "s0";
 		Open("guns");
-		Scroll(G + "/UIPanel_store_smallguns", 0);
+		Scroll(G + "/UIPanel_store_smallguns", 1);
 		Click(G + "/gun_info/Button_buy_ammo");
 		Assert.Equal(1000 - itemDB.ammo_cost[2], Cash());
 		Assert.Equal(itemDB.clipsize[2], Stuff.weapon_ammo[2]);
@@ -201,7 +201,7 @@ public class StoreTests
 	{
 		Start(cash: 100000, gold: 1);
 		Open("guns");
-		Scroll(G + "/UIPanel_store_smallguns", 5);
+		Scroll(G + "/UIPanel_store_smallguns", 6);
 		Assert.False(On(Buy));
 		Click(G + "/Buttons/Button_gold_buy");
 		Assert.Equal(Language.Get("STORE_NOTENOUGH"), Text(Confirm + "_gold/Label_text"));

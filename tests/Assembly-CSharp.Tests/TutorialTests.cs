@@ -9,21 +9,12 @@ public class TutorialTests
 
 	static string Subtitle() { return GameObject.Find(Hud + "Panel/Subtitle").GetComponent<UILabel>().text; }
 	static string Tour() { return GameObject.Find("Tutorial_warmap/subtitle").GetComponent<UILabel>().text; }
-	static TouchController Controls() { return GameObject.Find("Control_Freak/CONTROL-FREAK").GetComponent<TouchController>(); }
 
 	// a finger dragged px pixels right on the aim side of the screen
-	static void Look(float px)
-	{
-		TouchZone zone = Controls().GetZone(3);
-		zone.Press(true, new Vector2(900, 360));
-		Host.Wait(0.1f);
-		zone.MoveTo(new Vector2(900 + px, 360));
-		Host.Wait(0.5f);
-		zone.Press(false);
-	}
+	static void Look(float px) { Host.Command("drag Control_Freak/CONTROL-FREAK/aim " + px + " 0"); }
 
 	// the walk stick pushed ahead (3.7 m/s) and the fire button held, as the host holds them
-	static void Walk(float metres) { Host.Hold("Control_Freak/CONTROL-FREAK/stick0", metres / 3.7f); }
+	static void Walk(float metres) { Host.Hold("Control_Freak/CONTROL-FREAK/walk", metres / 3.7f); }
 	static void Fire(float seconds) { Host.Hold("Manager/InputManager/Fire1", seconds); }
 
 	[Fact]
@@ -87,10 +78,12 @@ public class TutorialTests
 		Assert.Equal("3454370", Stuff.weapons_equipped[0]);
 		Assert.Equal(new[] { 3, 69, 3, 75 }, new[] { Stuff.equip[3], Stuff.equip[23], Stuff.equip[5], Stuff.equip[25] });
 		Assert.Empty(Engine.Exceptions);
-		Host.Wait(1f);
+		Host.Wait(0.6f);
+		Assert.Equal(Language.Get("TUTORIAL_MAPCITY"), Tour()); // the first map visit's tour
 		Game.Restart("title_screen");
-		Host.Wait(2.1f);
+		Host.Wait(3.1f);
 		Assert.Equal("war_map", Application.loadedLevelName);
+		Assert.Equal("", Tour());
 	}
 
 	[Fact]
