@@ -193,6 +193,25 @@ public class EnemyTests
 		Assert.True(Stuff.mission_failed);
 	}
 
+	// DEFEND won by play: the player turns to each zombie at the target with a look drag, up to its head, and fires;
+	// the last kill completes the mission, and the end screen shows the head shots.
+	[Fact]
+	public void DefendIsWonByTurningToTheZombiesAndShootingTheirHeads()
+	{
+		Enter("DEFEND", total: 3, onscreen: 3);
+		defend_target_health target = GameObject.Find(Count.selected_defend_target).GetComponent<defend_target_health>();
+		for (int i = 0; i < 60 && !Stuff.mission_complete; i++)
+		{
+			GameObject z = Zombies().FirstOrDefault(g => Vector3.Distance(g.transform.position, target.transform.position) < 4f);
+			if (z != null) Shoot(z, "head"); else Host.Wait(0.5f);
+		}
+		Assert.True(Stuff.mission_complete && !Stuff.mission_failed);
+		Assert.True(target.health > 0);
+		Host.Wait(10f);
+		Assert.True(Stuff.level_headshots > 0);
+		Assert.Contains("Panel_missionend/headshots: " + Stuff.level_headshots, Host.Show());
+	}
+
 	[Fact]
 	public void RescueSoldierTakesZombieHits()
 	{
