@@ -81,10 +81,10 @@ public class DefendSpawner_script : MonoBehaviour
 		if (this.wave_count < Stuff.defend_wave_enemy_amount && this.time_wait_count <= 0 && this.spawnerglobal.ready && !Stuff.mission_complete && this.wave_number < Stuff.defend_max_waves && !this.start_wave_count && Stuff.mission_type == "DEFEND")
 		{
 			this.time_wait_count = this.time_wait;
-			this.enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.enemy));
+			this.enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.enemy));
 			if (this.path_group == 0)
 			{
-				this.path_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.path_name));
+				this.path_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.path_name));
 				this.enemy_spawned = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)this.enemy[this.enemy_select], this.spawn_point[this.path_group].position, Quaternion.identity);
 				if (!((UnityEngine.Object)this.enemy[0]).name.StartsWith("defend_tank", StringComparison.Ordinal))
 				{
@@ -97,7 +97,7 @@ public class DefendSpawner_script : MonoBehaviour
 			}
 			else if (this.path_group == 1)
 			{
-				this.path_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.path_name_B));
+				this.path_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.path_name_B));
 				this.enemy_spawned = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)this.enemy[this.enemy_select], this.spawn_point[this.path_group].position, Quaternion.identity);
 				if (!((UnityEngine.Object)this.enemy[0]).name.StartsWith("defend_tank", StringComparison.Ordinal))
 				{

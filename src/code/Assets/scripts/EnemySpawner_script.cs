@@ -58,8 +58,8 @@ public class EnemySpawner_script : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		this.enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.enemy));
-		this.spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.spawn_point));
+		this.enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.enemy));
+		this.spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.spawn_point));
 		this.time_wait_count = this.time_wait;
 		this.level_init = ((object)(level_INIT)(object)GameObject.Find("INIT").GetComponent(typeof(level_INIT)) as level_INIT);
 		this.ready = false;
@@ -72,8 +72,8 @@ public class EnemySpawner_script : MonoBehaviour
 		{
 			GC.Collect();
 			this.time_wait_count = this.time_wait;
-			this.enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.enemy));
-			this.spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length((System.Array)this.spawn_point));
+			this.enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.enemy));
+			this.spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)this.spawn_point));
 			this.enemy_spawned = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)this.enemy[this.enemy_select], this.spawn_point[this.spawn_point_select].position, Quaternion.identity);
 			((Component)this.enemy_spawned.transform.Find("gun_aim")).renderer.material.SetColor("_Emission", (Color)this.spawn_color[this.spawn_point_select]);
 			((in_shadow)(object)this.enemy_spawned.GetComponent(typeof(in_shadow))).aab = this.spawn_color_shadow[this.spawn_point_select];
