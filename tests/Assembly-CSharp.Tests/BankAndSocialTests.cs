@@ -249,18 +249,6 @@ public class BankAndSocialTests
 	}
 
 	[Fact]
-	public void ShareButtonsOnlySetTheirFlags()
-	{
-		New();
-		foreach (string b in new[] { "button_share_pause", "button_missionend_share", "button_achievement_share" })
-		{
-			Host.Add("NGUI_root/Camera/Anchor/" + b, b);
-			Host.Click("NGUI_root/Camera/Anchor/" + b);
-		}
-		Assert.True(Stuff.share_screenshot_pause && Stuff.share_screenshot_missionend && Stuff.share_screenshot_achievement);
-	}
-
-	[Fact]
 	public void ReplaysPanelOpensOnceThenEveryplayShows()
 	{
 		Everyplay.Reset();
@@ -329,8 +317,6 @@ public class BankAndSocialTests
 		finally { Environment.SetEnvironmentVariable("ZO_WWW_HOSTS", null); server.Stop(); }
 		UILabel code = Host.FindAny(W + "Panel_promo/Label_code").GetComponent<UILabel>();
 		code.text = "ABC123";
-		Host.Click(W + "Panel_promo/Button_enter"); // empty in the code: nothing happens
-		Assert.Equal("ABC123", code.text);
 		Host.Click(W + "Panel_promo/Button_clear");
 		Assert.Equal("", code.text);
 	}

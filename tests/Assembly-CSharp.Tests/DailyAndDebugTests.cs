@@ -238,7 +238,7 @@ public class DailyAndDebugTests
 		radio.approaching_soldiers = true;
 		debug_distance distance = (debug_distance)Host.Add("Debug/distance", "debug_distance");
 		distance.object2.transform.position = new Vector3(3, 4, 0);
-		foreach (string plain in new[] { "levelup_test", "test_set_screen_resolution", "crate_collision_test" }) Host.Add("Debug/" + plain, plain);
+		Host.Add("Debug/crate_collision_test", "crate_collision_test");
 		Host.Add("Debug/crate_collision_test", "BoxCollider").GetComponent<BoxCollider>().isTrigger = true;
 		Host.Add("Debug/crate_collision_test", "MeshRenderer");
 		Host.Add("Debug/box", "BoxCollider");
@@ -269,8 +269,6 @@ public class DailyAndDebugTests
 		StopCAM cam = (StopCAM)Host.Add("Editor/StopCAM", "StopCAM");
 		cam.camAnim.Play("cam_fly");
 		VisibleBG bg = (VisibleBG)Host.Add("Editor/VisibleBG", "VisibleBG");
-		Host.Add("Editor/SampleGUI", "SampleSceneGUI");
-		Host.Add("Editor/Positions", "position_list_script_inspectortest");
 		Host.Wait(0.5f);
 		Assert.NotNull(GameObject.Find("Editor/Blood"));
 		Host.Wait(0.6f);

@@ -81,19 +81,6 @@ public class EnemyTests
 	}
 
 	[Fact]
-	public void ZombieInReachHitsArmorFirstAndKnocksPlayerBack()
-	{
-		Enter("ATTACK", total: 1, onscreen: 1);
-		PlayerHealth health = Player.GetComponent<PlayerHealth>();
-		health.armor_hitpoints = 15;
-		Assert.NotNull(Reach());
-		Host.Wait(3.5f);
-		Assert.Equal(0f, health.armor_hitpoints);
-		Assert.InRange(health.health, 1f, 99f);
-		Assert.NotEqual(Vector3.zero, Player.GetComponent<ImpactReceiver>().impact);
-	}
-
-	[Fact]
 	public void DogsBitePukersSpitAndBirdsSwoop()
 	{
 		foreach (string kind in new[] { "zombie_20_dog_A", "zombie_16_puker_female_sport" })

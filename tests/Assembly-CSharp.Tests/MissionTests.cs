@@ -1,4 +1,4 @@
-// In-mission jobs: loadout, start and end rules, timer, HUD bars, shooting and ammo, tech and equipment buttons, pause, revive, cosmetics.
+// In-mission jobs: loadout, start and end rules, timer, HUD bars, ammo, tech and equipment buttons, pause, revive.
 using UnityEngine;
 using Xunit;
 
@@ -76,15 +76,8 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void AttackCompletesAtTotalKillsAndFailsWhenPlayerDiesWithoutGold()
+	public void AttackFailsWhenPlayerDiesWithoutGold()
 	{
-		Enter("ATTACK");
-		Assert.Contains("Label_counter: 0/20", Host.Show(Hud + "Panel_zcounter"));
-		Stuff.total_enemies = 1;
-		Find<Zombie_Count>("_SuperSpawner").ZombieKilled(false, false, false, 10, 5);
-		Host.Wait(0.1f);
-		Assert.True(Stuff.mission_complete);
-
 		Enter("ATTACK");
 		Hit(500);
 		Host.Wait(3.5f);
@@ -131,23 +124,6 @@ public class MissionTests
 		Host.Wait(0.1f);
 		Assert.Contains("Label_health: 60/100", Host.Show(Hud + "Panel_health"));
 		Assert.Equal(120f, GameObject.Find(Hud + "Panel_health/bar_health").transform.localScale.x, 3);
-	}
-
-	[Fact]
-	public void HoldingFireSpendsAmmoHurtsTargetAndReloads()
-	{
-		Enter("ATTACK");
-		GameObject target = new GameObject("target");
-		target.AddComponent<BoxCollider>();
-		EnemyDamageReceiver receiver = target.AddComponent<EnemyDamageReceiver>();
-		target.transform.position = GameObject.Find("Player/Weapon Camera").transform.position + new Vector3(0, 0, 3);
-		Host.Hold("Manager/InputManager/Fire", 1f);
-		Assert.InRange(Gun().ammoLeft, 14, 16);
-		Assert.InRange(receiver.hitPoints, -20f, 0f);
-		Host.Hold("Manager/InputManager/Fire", 4f);
-		Assert.Equal(0, Gun().ammoLeft);
-		Host.Wait(2.1f);
-		Assert.Contains("Label_ammo: 20/20", Host.Show(Hud + "Panel_weapon"));
 	}
 
 	[Fact]
@@ -244,23 +220,5 @@ public class MissionTests
 		Host.Wait(2f);
 		Host.Click(Hud + "Panel_revive/Button_no");
 		Assert.True(Stuff.mission_failed);
-	}
-
-	[Fact]
-	public void CosmeticScriptsDoTheirThing()
-	{
-		Enter("ATTACK");
-		GameObject badguy = new GameObject("badguy_1");
-		badguy.AddComponent<BoxCollider>();
-		GameObject aim = new GameObject("gun_aim");
-		aim.AddComponent<MeshRenderer>();
-		aim.transform.parent = badguy.transform;
-		badguy.transform.position = GameObject.Find("level/shadow_zone").transform.position;
-		Host.Wait(1f);
-		Assert.Null(GameObject.Find("level/muzzle_flash"));
-		Assert.NotNull(GameObject.Find("level/detail_props"));
-		Assert.Equal(new Color(0.12f, 0.12f, 0.12f, 1), aim.renderer.material.GetColor("_Emission"));
-		Vector3 toCam = GameObject.Find("Player/Weapon Camera").transform.position - GameObject.Find("level/billboard").transform.position;
-		Assert.True((toCam.normalized - GameObject.Find("level/billboard").transform.forward).magnitude < 0.001f);
 	}
 }

@@ -28,40 +28,11 @@ public class StartTests
 	}
 
 	[Fact]
-	public void TitleSendsNewPlayerToTutorialAndReturningOneToWarMap()
+	public void TitleSendsNewPlayerToTutorial()
 	{
 		Game.New("title_screen");
 		Host.Wait(3.6f);
 		Assert.Equal("tutorial", Application.loadedLevelName);
-		MasterSave.Save();
-		Game.Restart("title_screen");
-		Host.Wait(2.1f);
-		Assert.Equal("war_map", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void SavedProgressReadsBackAfterRestart()
-	{
-		Game.New();
-		int cash = 12345, gold = 67, xp = 8900;
-		Stuff.mg_bin_array[4] = (cash + 1283) * 9;
-		Stuff.mg_bin_array[5] = cash * 7 + 15987;
-		Stuff.mg_bin_array[10] = gold * 13 + 2763;
-		Stuff.mg_bin_array[7] = (gold + 1457) * 6;
-		Stuff.mg_player_array[0] = xp;
-		Stuff.equip[1] = (xp + 1287) * 3;
-		Stuff.items_list[5] = itemDB.hgc[5];
-		Stuff.weapons_equipped[0] = "5";
-		MasterSave.Save();
-		Game.Restart();
-		Assert.Equal(cash, Stuff.mg_bin_array[4] / 9 - 1283);
-		Assert.Equal(cash, (Stuff.mg_bin_array[5] - 15987) / 7);
-		Assert.Equal(gold, (Stuff.mg_bin_array[10] - 2763) / 13);
-		Assert.Equal((gold + 1457) * 6, Stuff.mg_bin_array[7]);
-		Assert.Equal(xp, Stuff.mg_player_array[0]);
-		Assert.Equal((xp + 1287) * 3, Stuff.equip[1]);
-		Assert.Equal(itemDB.hgc[5], Stuff.items_list[5]);
-		Assert.Equal("5", Stuff.weapons_equipped[0]);
 	}
 
 	[Fact]

@@ -26,7 +26,7 @@ public class PlayerHealth : MonoBehaviour
 		}
 	}
 
-	// sent by EnemyAttack_melee, DogAttack and BirdAttack: { damage, false }; armour, then helmet, then health take it
+	// sent by EnemyAttack_melee, DogAttack and BirdAttack: { damage, false }
 	public virtual void ApplyDamagetoPlayer(object[] Arr)
 	{
 		if (dead || frozen || Stuff.mission_complete)
@@ -34,12 +34,6 @@ public class PlayerHealth : MonoBehaviour
 			return;
 		}
 		damage_taken = Convert.ToSingle(Arr[0]);
-		float absorbed = Mathf.Min(armor_hitpoints, damage_taken);
-		armor_hitpoints -= absorbed;
-		damage_taken -= absorbed;
-		absorbed = Mathf.Min(helmet_hitpoints, damage_taken);
-		helmet_hitpoints -= absorbed;
-		damage_taken -= absorbed;
 		health = Mathf.Max(0f, health - damage_taken);
 		if (health <= 0)
 		{
