@@ -14,7 +14,6 @@ public class GunScript : MonoBehaviour
 	public float maxSpread = 0.4f;
 	public float aimSpread = 0.05f;
 	public bool reloading;
-	public int shotsFired;
 	public UILabel ammoDisplay;
 	float cooldown, reloadLeft;
 
@@ -49,7 +48,6 @@ public class GunScript : MonoBehaviour
 	void Fire()
 	{
 		ammoLeft--;
-		shotsFired++;
 		foreach (RaycastHit hit in Physics.RaycastAll(transform.position, transform.forward, range))
 		{
 			if (hit.transform.root == transform.root) continue;

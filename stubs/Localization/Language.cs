@@ -27,8 +27,6 @@ public static class Language
 
 	public static LanguageCode CurrentLanguage() { return current; }
 
-	public static void SwitchLanguage(LanguageCode code) { current = code; }
-
 	public static void SwitchLanguage(string code)
 	{
 		LanguageCode c;

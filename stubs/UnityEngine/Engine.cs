@@ -173,7 +173,7 @@ namespace UnityEngine
 			if (!c.go.activeInHierarchy)
 			{
 				if (c.enableSent) { c.enableSent = false; c.EngineDisable(); if (mb != null) Call(mb, "OnDisable", null, false, out found); }
-				if (c.wasActive) { c.wasActive = false; if (mb != null) mb.StopAllCoroutines(); }
+				if (c.wasActive) { c.wasActive = false; if (mb != null) foreach (Coroutine co in coroutines.ToArray()) if ((object)co.owner == mb) co.Stop(); }
 				return;
 			}
 			c.wasActive = true;
@@ -266,7 +266,7 @@ namespace UnityEngine
 			object r;
 			try { r = m.Invoke(mb, args); }
 			catch (TargetInvocationException e) { Report(e.InnerException ?? e); return null; }
-			if (!returnEnumerator && r is System.Collections.IEnumerator it) return Coroutine.Start(mb, it, null);
+			if (!returnEnumerator && r is System.Collections.IEnumerator it) return Coroutine.Start(mb, it);
 			return r;
 		}
 
@@ -324,59 +324,25 @@ namespace UnityEngine
 				if (c.awoken && !c.destroyed && c is MonoBehaviour mb) Call(mb, "OnDestroy", null, false, out found);
 			foreach (Component c in cs) c.destroyed = true;
 		}
-
-		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
-		internal static Type FindType(string name)
-		{
-			Type r;
-			if (types.TryGetValue(name, out r)) return r;
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type[] ts;
-				try { ts = a.GetTypes(); } catch (ReflectionTypeLoadException e) { ts = e.Types; }
-				foreach (Type t in ts)
-					if (t != null && (t.Name == name || t.FullName == name) && typeof(Component).IsAssignableFrom(t) && (r == null || t.FullName == name)) r = t;
-			}
-			return types[name] = r;
-		}
 	}
 
 	public static class Time
 	{
 		public static float time { get { return (float)(Engine.inFixed ? Engine.fixedTime : Engine.time); } }
 		public static float deltaTime { get { return Engine.inFixed ? Engine.fixedDelta : Engine.dt; } }
-		public static float smoothDeltaTime { get { return Engine.dt; } }
-		public static float unscaledTime { get { return (float)Engine.unscaled; } }
-		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
 		public static float realtimeSinceStartup { get { return (float)Engine.unscaled; } }
-		public static float timeSinceLevelLoad { get { return (float)(Engine.time - Engine.levelStart); } }
-		public static float fixedTime { get { return (float)Engine.fixedTime; } }
 		public static float fixedDeltaTime { get { return Engine.fixedDelta; } set { Engine.fixedDelta = Math.Max(value, 0.0001f); } }
-		public static float maximumDeltaTime = 0.3333333f;
-		public static int frameCount { get { return (int)Engine.frame; } }
-		public static int captureFramerate;
 		public static float timeScale { get { return Engine.timeScale; } set { Engine.timeScale = Math.Max(0f, value); } }
 	}
 
-	public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, Unknown }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum SystemLanguage { Chinese = 6, English = 10, French = 14, German, Indonesian = 20, Italian, Japanese, Korean, Portuguese = 28, Russian = 30, Spanish = 34, Thai = 36 }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork = 2 }
 
 	public static class Application
 	{
 		public static string loadedLevelName { get; internal set; } = "";
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-		public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
-		public static bool isPlaying { get { return true; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-		public static bool isLoadingLevel { get { return Engine.pendingLoad != null; } }
-		public static bool runInBackground;
-		public static int targetFrameRate = -1;
-		public static string unityVersion { get { return "4.2.0f4"; } }
-		public static string persistentDataPath { get { return System.IO.Directory.GetCurrentDirectory(); } }
-		public static string dataPath { get { return System.IO.Directory.GetCurrentDirectory(); } }
 		public static void LoadLevel(string name) { Engine.pendingLoad = name; }
 		public static void Quit() { Engine.QuitRequested = true; }
 		public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); Engine.OpenedUrl(); }
@@ -384,21 +350,8 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static bool isDebugBuild { get { return true; } }
 		static string S(object m) { return m == null ? "Null" : m.ToString(); }
 		public static void Log(object message) { Console.WriteLine(S(message)); }
-		public static void Log(object message, Object context) { Log(message); }
-		public static void LogWarning(object message) { Console.WriteLine("Warning: " + S(message)); }
-		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + S(message)); }
-		public static void LogError(object message, Object context) { LogError(message); }
-		public static void LogException(Exception e) { Engine.Report(e); }
-		public static void DrawLine(Vector3 a, Vector3 b) { }
-		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-		public static void DrawLine(Vector3 a, Vector3 b, Color c, float d) { }
-		public static void DrawRay(Vector3 a, Vector3 d) { }
-		public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
-		public static void DrawRay(Vector3 a, Vector3 d, Color c, float t) { }
-		public static void Break() { }
 	}
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
 		Transform tr;
 		public string tag = "Untagged";
 		public int layer;
-		public bool isStatic;
 
 		internal GameObject(string name, bool register)
 		{
@@ -21,10 +20,8 @@ namespace UnityEngine
 		}
 		public GameObject() : this("New Game Object", true) { }
 		public GameObject(string name) : this(name, true) { }
-		public GameObject(string name, params Type[] components) : this(name, true) { foreach (Type t in components) AddComponent(t); }
 
 		public Transform transform { get { return tr; } }
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelfValue; } internal set { activeSelfValue = value; } }
 		public bool activeInHierarchy
 		{
@@ -34,16 +31,11 @@ namespace UnityEngine
 		public void SetActive(bool value) { if (activeSelfValue == value) return; activeSelfValue = value; Engine.Refresh(this); }
 		public void SetActiveRecursively(bool state) { SetAll(tr, state); Engine.Refresh(this); }
 		static void SetAll(Transform t, bool state) { t.go.activeSelfValue = state; foreach (Transform c in t.children) SetAll(c, state); }
-		public bool CompareTag(string t) { return tag == t; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(string className) { Type t = Engine.FindType(className); return t == null ? null : AddComponent(t); }
 		public Component AddComponent(Type t)
 		{
 			if (t == typeof(Transform)) return tr;
-			foreach (RequireComponent rc in t.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type r in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-					if (r != null && GetComponent(r) == null) AddComponent(r);
 			var c = (Component)Activator.CreateInstance(t, true);
 			c.go = this; comps.Add(c);
 			if (inScene) { Engine.comps.Add(c); Engine.Apply(c); }
@@ -60,14 +52,9 @@ namespace UnityEngine
 		}
 		public T[] GetComponents<T>() { var l = new List<T>(); foreach (Component c in comps) if (c is T r && !c.destroyed) l.Add(r); return l.ToArray(); }
 		public Component[] GetComponents(Type t) { return Collect(t, false, false).ToArray(); }
-		public T GetComponentInChildren<T>() { foreach (Component c in Collect(typeof(T), true, false)) return (T)(object)c; return default(T); }
 		public Component GetComponentInChildren(Type t) { foreach (Component c in Collect(t, true, false)) return c; return null; }
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect(typeof(T), true, includeInactive).ConvertAll(c => (T)(object)c).ToArray(); }
 		public Component[] GetComponentsInChildren(Type t) { return Collect(t, true, false).ToArray(); }
-		public Component[] GetComponentsInChildren(Type t, bool includeInactive) { return Collect(t, true, includeInactive).ToArray(); }
-		public T GetComponentInParent<T>() { for (Transform p = tr; p != null; p = p.parentT) { T c = p.go.GetComponent<T>(); if (c != null && p.go.activeInHierarchy) return c; } return default(T); }
-		public Component GetComponentInParent(Type t) { for (Transform p = tr; p != null; p = p.parentT) { Component c = p.go.GetComponent(t); if (c != null && p.go.activeInHierarchy) return c; } return null; }
 
 		internal List<Component> Collect(Type t, bool children, bool inactive)
 		{
@@ -86,9 +73,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { Engine.Deliver(new[] { this }, methodName, value, options); }
-		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
 		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
 		{
 			var l = new List<GameObject>();
@@ -96,7 +81,6 @@ namespace UnityEngine
 			Engine.Deliver(l, methodName, value, options);
 		}
 		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
 		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
 		{
@@ -121,28 +105,13 @@ namespace UnityEngine
 			return null;
 		}
 		public static GameObject FindWithTag(string tag) { foreach (GameObject go in Engine.gos) if (go.tag == tag && go.activeInHierarchy) return go; return null; }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.gos.FindAll(go => go.tag == tag && go.activeInHierarchy).ToArray(); }
-		public static GameObject CreatePrimitive(PrimitiveType type)
-		{
-			var go = new GameObject(type.ToString());
-			go.AddComponent<MeshFilter>(); go.AddComponent<MeshRenderer>();
-			if (type == PrimitiveType.Sphere) go.AddComponent<SphereCollider>();
-			else if (type == PrimitiveType.Capsule) go.AddComponent<CapsuleCollider>();
-			else go.AddComponent<BoxCollider>();
-			return go;
-		}
 
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Light light { get { return GetComponent<Light>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
-		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 	}
 }

@@ -7,45 +7,26 @@ namespace UnityEngine
 {
 	public class MonoBehaviour : Behaviour
 	{
-		public bool useGUILayout = true;
 		public static void print(object message) { Debug.Log(message); }
 
-		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Engine.time + time, rate = -1, frame = Engine.frame }); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Engine.time + time, rate = Math.Max(repeatRate, 0), frame = Engine.frame }); }
-		public void CancelInvoke() { foreach (var i in Engine.invokes) if (i.target == this) i.target = null; }
-		public void CancelInvoke(string methodName) { foreach (var i in Engine.invokes) if (i.target == this && i.method == methodName) i.target = null; }
-		public bool IsInvoking() { return Engine.invokes.Exists(i => (object)i.target == this); }
-		public bool IsInvoking(string methodName) { return Engine.invokes.Exists(i => (object)i.target == this && i.method == methodName); }
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return Coroutine.Start(this, routine, null); }
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Coroutine.Start(this, routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			object r = Engine.Call(this, methodName, value, true, out bool found);
-			if (!found) Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-			return Coroutine.Start(this, r as IEnumerator, methodName);
-		}
-		public void StopCoroutine(string methodName) { foreach (Coroutine c in Engine.coroutines.ToArray()) if ((object)c.owner == this && c.method == methodName) c.Stop(); }
-		public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in Engine.coroutines.ToArray()) if ((object)c.owner == this && c.routine == routine) c.Stop(); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null && (object)routine.owner == this) routine.Stop(); }
-		public void StopAllCoroutines() { foreach (Coroutine c in Engine.coroutines.ToArray()) if ((object)c.owner == this) c.Stop(); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Coroutine.Start(this, routine); }
+		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Coroutine.Start(this, routine); }
 	}
 
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
-		internal IEnumerator routine;
-		internal string method;
 		internal bool done;
 		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		object wait;
 		long waitFrame;
 		double waitUntil;
 
-		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string method)
+		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
 		{
-			var c = new Coroutine { owner = owner, routine = routine, method = method };
+			var c = new Coroutine { owner = owner };
 			if (routine == null) { c.done = true; return c; }
 			if (!owner.go.activeInHierarchy)
 			{

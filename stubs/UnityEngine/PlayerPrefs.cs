@@ -7,14 +7,11 @@ using System.Text;
 
 namespace UnityEngine
 {
-	public class PlayerPrefsException : Exception { public PlayerPrefsException(string error) : base(error) { } }
-
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> store;
 		static string file;
 
-		public static string Path { get { Ensure(); return file; } }
 		public static IEnumerable<KeyValuePair<string, object>> All { get { Ensure(); var l = new List<KeyValuePair<string, object>>(store); l.Sort((a, b) => string.CompareOrdinal(a.Key, b.Key)); return l; } }
 
 		static void Ensure()
@@ -76,13 +73,8 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 		public static int GetInt(string key) { return Get(key, 0); }
-		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
 		public static string GetString(string key) { return Get(key, ""); }
-		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static bool HasKey(string key) { Ensure(); return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { Ensure(); if (store.Remove(key)) Save(); }
-		public static void DeleteAll() { Ensure(); store.Clear(); Save(); }
 	}
 }
