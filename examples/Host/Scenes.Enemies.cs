@@ -177,6 +177,7 @@ public static partial class Scenes
 		body.size = new Vector3(0.8f, 1.8f, 0.8f);
 		Zombie_Brain brain = z.GetComponent<Zombie_Brain>();
 		brain.is_puker = puker;
+		// chosen here, as the prefabs would hold them
 		brain.hitpoints = boss ? 1000f : dog ? 60f : 100f;
 		brain.attack_damage = boss ? 25f : dog ? 8f : 10f;
 		brain.zombie_sounds = new[] { new AudioClip(name + "_groan") { length = 2f } };

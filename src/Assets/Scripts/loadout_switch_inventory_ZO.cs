@@ -301,6 +301,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
 	{
 		int gold;
 		string what;
+		// the gold prices are chosen here: the code names the locked slots but holds no price for them
 		switch (slot_name)
 		{
 			case "Select Weapon 2 LOCK": gold = 50; what = "STORE_WEAPONS"; break;

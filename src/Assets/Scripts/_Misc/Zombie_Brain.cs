@@ -4,6 +4,7 @@ using UnityEngine;
 [Serializable]
 public class Zombie_Brain : MonoBehaviour
 {
+	// hitpoints, attack_damage, xp_earn and money_earn are chosen here: the saved prefabs held them, the code does not
 	public float hitpoints = 100f;
 	public float attack_damage = 10f;
 	public float attack_range = 1.8f;

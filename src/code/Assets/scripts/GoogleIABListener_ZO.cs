@@ -9,6 +9,7 @@ using UnityEngine;
 public class GoogleIABListener_ZO : MonoBehaviour
 {
 	public string[] skus = new string[0];
+	// product ids chosen here: the saved scene held the store's ids, which the code does not
 	public string[] permenant_packs = new string[] { "pack_a", "pack_b", "pack_c", "pack_d", "pack_e", "pack_f", "pack_g", "pack_h", "pack_i", "pack_j" };
 
 	public virtual void Awake()
