@@ -14,8 +14,6 @@ public class PlayerHealth : MonoBehaviour
 	public bool dead;
 	public bool frozen;
 	public bool Missile_Attack;
-	public float damage_taken;
-	public float hit_marker_time = -1f;
 
 	public virtual void Update()
 	{
@@ -33,8 +31,7 @@ public class PlayerHealth : MonoBehaviour
 		{
 			return;
 		}
-		damage_taken = Convert.ToSingle(Arr[0]);
-		health = Mathf.Max(0f, health - damage_taken);
+		health = Mathf.Max(0f, health - Convert.ToSingle(Arr[0]));
 		if (health <= 0)
 		{
 			dead = true;
@@ -74,9 +71,8 @@ public class PlayerHealth : MonoBehaviour
 		}
 	}
 
-	// broadcast to the player when a bullet of his hits an enemy: the hit marker
+	// broadcast to the player when a bullet of his hits an enemy (the hit marker, which nothing here draws); the broadcast needs a receiver
 	public virtual void HitEffect()
 	{
-		hit_marker_time = Time.time;
 	}
 }

@@ -140,8 +140,4 @@ public class DUU_store_database_armor : MonoBehaviour
 		Stuff.buy_text = Language.Get("STORE_BUY") + "  " + title.text;
 		maxed_out.SetActiveRecursively(false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -76,8 +76,4 @@ public class DUU_store_database_equipment : MonoBehaviour
 		goldbutton_text.text = string.Empty + itemDB.goldprice[equip_ID];
 		owned_amount.text = equip_ID == 91 ? string.Empty : Language.Get("STORE_OWNED") + ": " + Stuff.equip[equip_ID - (powerup ? 70 : 72)];
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -332,8 +332,4 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
 		button_addmoney.SetActiveRecursively(!enough);
 		button_okay.SetActiveRecursively(!enough);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

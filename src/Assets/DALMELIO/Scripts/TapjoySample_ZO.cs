@@ -60,8 +60,4 @@ public class TapjoySample_ZO : MonoBehaviour
 		Stuff.tapjoy_ad_ready = FullAdEvent.IsContentReady();
 		directPlayContent = diectPlayEvent.IsContentReady();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -28,8 +28,4 @@ public class facebook_button_update : MonoBehaviour
 		like_button.SetActiveRecursively(!liked);
 		thanks_label.SetActiveRecursively(liked);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

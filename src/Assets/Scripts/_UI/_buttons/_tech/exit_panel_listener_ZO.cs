@@ -28,8 +28,4 @@ public class exit_panel_listener_ZO : MonoBehaviour
 			Stuff.can_exit_safely = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -4,7 +4,4 @@ using UnityEngine;
 [Serializable]
 public class xp_check : MonoBehaviour
 {
-	public virtual void Main()
-	{
-	}
 }
