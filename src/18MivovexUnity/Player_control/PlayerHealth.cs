@@ -14,8 +14,6 @@ public class PlayerHealth : MonoBehaviour
 	public bool dead;
 	public bool frozen;
 	public bool Missile_Attack;
-	public float damage_taken;
-	public float hit_marker_time = -1f;
 
 	public virtual void Update()
 	{
@@ -26,21 +24,14 @@ public class PlayerHealth : MonoBehaviour
 		}
 	}
 
-	// sent by EnemyAttack_melee, DogAttack and BirdAttack: { damage, false }; armour, then helmet, then health take it
+	// sent by EnemyAttack_melee, DogAttack and BirdAttack: { damage, false }
 	public virtual void ApplyDamagetoPlayer(object[] Arr)
 	{
 		if (dead || frozen || Stuff.mission_complete)
 		{
 			return;
 		}
-		damage_taken = Convert.ToSingle(Arr[0]);
-		float absorbed = Mathf.Min(armor_hitpoints, damage_taken);
-		armor_hitpoints -= absorbed;
-		damage_taken -= absorbed;
-		absorbed = Mathf.Min(helmet_hitpoints, damage_taken);
-		helmet_hitpoints -= absorbed;
-		damage_taken -= absorbed;
-		health = Mathf.Max(0f, health - damage_taken);
+		health = Mathf.Max(0f, health - Convert.ToSingle(Arr[0]));
 		if (health <= 0)
 		{
 			dead = true;
@@ -80,9 +71,8 @@ public class PlayerHealth : MonoBehaviour
 		}
 	}
 
-	// broadcast to the player when a bullet of his hits an enemy: the hit marker
+	// broadcast to the player when a bullet of his hits an enemy (the hit marker, which nothing here draws); the broadcast needs a receiver
 	public virtual void HitEffect()
 	{
-		hit_marker_time = Time.time;
 	}
 }
