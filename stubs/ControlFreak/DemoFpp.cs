@@ -11,9 +11,9 @@ public class DemoFppCharaJS : MonoBehaviour
 	public float aimSmoothingTime = 0.1f;
 	public float aimHorz;
 	public float aimVert;
-	// Set by DemoFppGameJS each frame: stick tilt (-1..1 per axis) and the aim finger's drag in pixels.
-	public Vector2 walkInput;
-	public Vector2 aimDrag;
+	// Set by DemoFppGameJS each frame (the stand-in's own plumbing, not the game's): stick tilt (-1..1 per axis) and the aim finger's drag in pixels.
+	internal Vector2 walkInput;
+	internal Vector2 aimDrag;
 	float shownHorz, shownVert;
 
 	void Awake()
