@@ -29,12 +29,12 @@ public class UIButtonPlayAnimation : MonoBehaviour
 {
 	public Animation target;
 	public string clipName;
-	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled as it slides in, disabled once out
+	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled (children and all) as it slides in, disabled once out
 
 	public void OnClick()
 	{
 		if (target == null) return;
-		if (enableThenPlay) target.gameObject.SetActive(true);
+		if (enableThenPlay) target.gameObject.SetActiveRecursively(true); // with all its children, as the store's panels are switched off
 		if (string.IsNullOrEmpty(clipName)) target.Play(); else target.Play(clipName);
 		if (disableWhenFinished) target.gameObject.SetActive(false);
 	}

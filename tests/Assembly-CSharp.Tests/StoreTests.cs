@@ -36,6 +36,8 @@ public class StoreTests
 	{
 		Start();
 		Assert.False(On("/Panel_store"));
+		Click("/Panel_buttons/Button_loadout"); // Equip switches the store panels off, children and all
+		Click("/Panel_loadout/button_back_default");
 		Open("guns");
 		Assert.True(On("/Panel_store/button_back_default") && !On("/Panel_store/button_back_mission"));
 		Assert.True(On(G + "/UIPanel_store_smallguns") && !On(G + "/UIPanel_store_heavyguns"));

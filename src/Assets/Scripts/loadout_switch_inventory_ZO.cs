@@ -58,6 +58,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
 			back_button_set = true;
 			back_button_default.SetActiveRecursively(store_back_button != "Panel_mission");
 			back_button_mission.SetActiveRecursively(store_back_button == "Panel_mission");
+			CloseInventory(); // the loadout opens (its buttons enable it, children and all) with no inventory shown
 		}
 		if (Stuff.switched_button && Array.IndexOf(slots, Stuff.current_button) >= 0)
 		{
