@@ -40,6 +40,9 @@ public class BankAndSocialTests
 		Assert.Equal(0, At("Panel_IAP").x);
 		Host.Click(W + "Panel_IAP/Button_close");
 		Assert.Equal(1700, At("Panel_IAP").x);
+		Host.Click(W + "Panel_buttons/Button_store");
+		Host.Click(W + "Panel_store/Button_bank");
+		Assert.Equal(0, At("Panel_IAP").x);
 		Stuff.mg_bin_array[1] = 73896123; // paid: no bonus panel
 		Host.Click(W + "Panel_IAP/Button_IAP_packs");
 		Assert.Equal(0, At("Panel_combopack").x);
