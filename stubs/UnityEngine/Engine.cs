@@ -129,7 +129,7 @@ namespace UnityEngine
 			Resources.cache.Clear();
 			time = unscaled = fixedTime = levelStart = 0; dt = 0; frame = 0; timeScale = 1f; fixedDelta = 0.02f; loadDepth = 0;
 			pendingLoad = null; QuitRequested = false; focusPending = false; inFixed = false;
-			Input.Clear(); Physics.Clear(); Random.InitState(0);
+			Input.Clear(); Physics.Clear();
 			Application.loadedLevelName = ""; Application.systemLanguage = SystemLanguage.English;
 			Screen.width = 1280; Screen.height = 720;
 		}

@@ -379,7 +379,7 @@ namespace UnityEngine
 	{
 		static uint x, y, z, w;
 		static int seedValue;
-		static Random() { InitState(0); }
+		static Random() { InitState(System.Environment.TickCount); } // from the clock: Unity seeds it differently at each start
 		public static void InitState(int s)
 		{
 			seedValue = s; x = (uint)s; y = x * 1812433253u + 1; z = y * 1812433253u + 1; w = z * 1812433253u + 1;

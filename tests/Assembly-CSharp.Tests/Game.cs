@@ -38,6 +38,7 @@ public static class Game
 	public static void Restart(string scene = Host.FirstScene)
 	{
 		foreach (var f in start.Keys) f.SetValue(null, Copy(start[f]));
+		UnityEngine.Random.InitState(0); // the test's own seed
 		Host.Start(Host.FirstScene);
 		if (scene == Host.FirstScene) return;
 		UnityEngine.Object.DestroyImmediate(GameObject.Find("_SuperSpawner"));
