@@ -29,7 +29,8 @@ public static partial class Scenes
 		return true;
 	}
 
-	// The saved scene's references between its scripts: a null public field of a component type gets that component of its own
+	// The saved scene's references between its scripts: a null public field of a component type (not hidden from the inspector,
+	// as Zombie_Count's player and rescue soldiers are: they are found or set at run time) gets that component of its own
 	// object, else the scene's one script of that type (INIT's level_INIT, the player's PlayerHealth...), so that the host does
 	// not fill it with a second copy.
 	static void MissionWire()
@@ -38,7 +39,7 @@ public static partial class Scenes
 		foreach (MonoBehaviour c in all.Where(c => c.GetType().Assembly == typeof(Stuff).Assembly))
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
-				if (!typeof(Component).IsAssignableFrom(f.FieldType) || (UnityEngine.Object)f.GetValue(c) != null) continue;
+				if (!typeof(Component).IsAssignableFrom(f.FieldType) || (UnityEngine.Object)f.GetValue(c) != null || f.IsDefined(typeof(HideInInspector), false)) continue;
 				Component own = c.GetComponent(f.FieldType);
 				MonoBehaviour[] one = all.Where(o => f.FieldType.IsInstanceOfType(o)).ToArray();
 				if (own != null && own != c) f.SetValue(c, own);

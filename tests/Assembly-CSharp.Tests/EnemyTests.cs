@@ -208,6 +208,7 @@ public class EnemyTests
 		Host.Wait(5f);
 		Assert.NotEmpty(Zombies());
 		Assert.All(Zombies(), z => Assert.Same(car, z.GetComponent<Zombie_Brain>().target));
+		Assert.InRange(Count.zombie_distance - Zombies().Min(z => Vector3.Distance(z.transform.position, Player.position)), -1f, 1f); // the radio's distance, from the player's roof
 	}
 
 	[Fact]
