@@ -162,8 +162,12 @@ public class EnemyTests
 	[Fact]
 	public void GatherSuppliesAreCarriedToTheDump()
 	{
-		Enter("GATHER", kit: () => { Stuff.gather_pickups_goal = 1; Stuff.gather_type = "FOOD"; });
+		Enter("", kit: () => Stuff.location = "war_map"); // the map's first mission (seed 0) is to gather one supply in the sewer
+		Host.Wait(1f);
+		Host.Click("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_00");
 		Host.Wait(0.5f);
+		Host.Click("UI_Root/Camera/Anchor/Window_Root/Panel_mission/Button_begin");
+		Host.Wait(9f);
 		GameObject food = GameObject.Find("gather_food(Clone)");
 		Walk(food.transform.position);
 		Assert.True(Stuff.gather_is_carrying_pickup);

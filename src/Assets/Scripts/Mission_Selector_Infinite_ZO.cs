@@ -247,6 +247,7 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 		
 		
 		Stuff.gather_pickups_goal		= MG.gather_item_amount[location_number];
+		Stuff.gather_type				= "GAS"; // chosen here (the generator holds no kind): level_INIT makes it FOOD on a level without gas dumps
 		Stuff.rescue_soldier_amount 	= MG.soldier_rescue_amount[location_number];
 		
 		Stuff.defendtarget_sethealth	= MG.defend_target_health[location_number];
