@@ -151,6 +151,19 @@ public class EnemyTests
 		Assert.NotNull(GameObject.Find("explosion(Clone)"));
 	}
 
+	[Fact]
+	public void SlowMotionGrenadeSlowsTheZombies()
+	{
+		Enter("ATTACK", total: 1, onscreen: 1, kit: () => { Stuff.tech_slot_equipped[15] = "89435731"; Stuff.equip[4] = 1; Stuff.equip[24] = 24; });
+		GameObject z = Reach(20f);
+		Host.Click("NGUI_root/Camera/Anchor/Panel_top/button1");
+		Host.Wait(2.1f);
+		Assert.True(Stuff.slowmo_grenade_on);
+		Vector3 at = z.transform.position;
+		Host.Wait(1f);
+		Assert.Equal(0.3f * z.GetComponent<Zombie_Brain>().speed, Vector3.Distance(at, z.transform.position), 1);
+	}
+
 	static void Walk(Vector3 to)
 	{
 		Vector3 d = to - Player.position;

@@ -92,10 +92,11 @@ public class Zombie_Brain : MonoBehaviour
 			return;
 		}
 		player_is_dead = (bool)playerhealth && playerhealth.dead;
-		attack_timer -= Time.deltaTime;
+		float dt = Time.deltaTime * (Stuff.slowmo_grenade_on ? 0.3f : 1f); // the slow-motion grenade: zombies move and swing at 0.3, the pitch audio_slowmotion gives the sound (factor chosen here)
+		attack_timer -= dt;
 		if (swing_left > 0)
 		{
-			swing_left -= Time.deltaTime;
+			swing_left -= dt;
 			if (swing_left <= 0)
 			{
 				Animate("idle");
@@ -121,7 +122,7 @@ public class Zombie_Brain : MonoBehaviour
 		}
 		if (dist_to_target > attack_range)
 		{
-			Vector3 step = to.normalized * speed * Time.deltaTime;
+			Vector3 step = to.normalized * speed * dt;
 			if ((bool)controller)
 			{
 				controller.Move(step);
