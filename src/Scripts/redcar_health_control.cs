@@ -14,14 +14,6 @@ public class redcar_health_control : MonoBehaviour
 		}
 	}
 
-	public virtual void ApplyDamage(object[] Arr)
-	{
-		if (!Stuff.mission_complete)
-		{
-			health -= Convert.ToSingle(Arr[0]);
-		}
-	}
-
 	public virtual void Update()
 	{
 		if (health <= 0 && !Stuff.mission_failed && !Stuff.mission_complete)

@@ -292,7 +292,7 @@ public class EnemyTests
 		Assert.NotNull(GameObject.Find("defend_tank_A_shell(Clone)"));
 		redcar_health_control car = GameObject.Find("Sniper_RedCar_control").GetComponent<redcar_health_control>();
 		for (int i = 0; i < 10 && car.health == 500; i++) Fire(GameObject.Find("Sniper_RedCar_control/red_car").transform.position + Vector3.up);
-		Assert.InRange(car.health, 400f, 498f); // a tenth of each 20-point shot
+		Assert.Equal(498f, car.health); // a tenth of the 20-point shot
 		Assert.True(Stuff.car_canyellat_Player);
 	}
 }
