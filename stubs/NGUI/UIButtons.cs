@@ -29,7 +29,7 @@ public class UIButtonPlayAnimation : MonoBehaviour
 {
 	public Animation target;
 	public string clipName;
-	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled (children and all) as it slides in, disabled once out
+	public bool enableThenPlay, disableWhenFinished; // NGUI's ifDisabledOnPlay and disableWhenFinished: a panel is enabled as it slides in, disabled once out
 
 	public void OnClick()
 	{
