@@ -34,7 +34,7 @@ public class UIButtonPlayAnimation : MonoBehaviour
 	public void OnClick()
 	{
 		if (target == null) return;
-		if (enableThenPlay) target.gameObject.SetActive(true);
+		if (enableThenPlay) target.gameObject.SetActiveRecursively(true); // with all its children, as the store's panels are switched off
 		if (string.IsNullOrEmpty(clipName)) target.Play(); else target.Play(clipName);
 		if (disableWhenFinished) target.gameObject.SetActive(false);
 	}

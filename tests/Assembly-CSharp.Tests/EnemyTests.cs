@@ -145,6 +145,19 @@ public class EnemyTests
 		Assert.NotNull(GameObject.Find("explosion(Clone)"));
 	}
 
+	[Fact]
+	public void SlowMotionGrenadeSlowsTheZombies()
+	{
+		Enter("ATTACK", total: 1, onscreen: 1, kit: () => { Stuff.tech_slot_equipped[15] = "89435731"; Stuff.equip[4] = 1; Stuff.equip[24] = 24; });
+		GameObject z = Reach(20f);
+		Host.Click("NGUI_root/Camera/Anchor/Panel_top/button1");
+		Host.Wait(2.1f);
+		Assert.True(Stuff.slowmo_grenade_on);
+		Vector3 at = z.transform.position;
+		Host.Wait(1f);
+		Assert.Equal(0.3f * z.GetComponent<Zombie_Brain>().speed, Vector3.Distance(at, z.transform.position), 1);
+	}
+
 	static void Walk(Vector3 to)
 	{
 		Vector3 d = to - Player.position;
@@ -156,8 +169,12 @@ public class EnemyTests
 	[Fact]
 	public void GatherSuppliesAreCarriedToTheDump()
 	{
-		Enter("GATHER", kit: () => { Stuff.gather_pickups_goal = 1; Stuff.gather_type = "FOOD"; });
+		Enter("", kit: () => Stuff.location = "war_map"); // the map's first mission (seed 0) is to gather one supply in the sewer
+		Host.Wait(1f);
+		Host.Click("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_00");
 		Host.Wait(0.5f);
+		Host.Click("UI_Root/Camera/Anchor/Window_Root/Panel_mission/Button_begin");
+		Host.Wait(9f);
 		GameObject food = GameObject.Find("gather_food(Clone)");
 		Walk(food.transform.position);
 		Assert.True(Stuff.gather_is_carrying_pickup);
@@ -221,6 +238,7 @@ public class EnemyTests
 		Host.Wait(5f);
 		Assert.NotEmpty(Zombies());
 		Assert.All(Zombies(), z => Assert.Same(car, z.GetComponent<Zombie_Brain>().target));
+		Assert.InRange(Count.zombie_distance - Zombies().Min(z => Vector3.Distance(z.transform.position, Player.position)), -1f, 1f); // the radio's distance, from the player's roof
 	}
 
 	[Fact]
@@ -287,7 +305,7 @@ public class EnemyTests
 		Assert.NotNull(GameObject.Find("defend_tank_A_shell(Clone)"));
 		redcar_health_control car = GameObject.Find("Sniper_RedCar_control").GetComponent<redcar_health_control>();
 		for (int i = 0; i < 10 && car.health == 500; i++) Fire(GameObject.Find("Sniper_RedCar_control/red_car").transform.position + Vector3.up);
-		Assert.InRange(car.health, 400f, 498f); // a tenth of each 20-point shot
+		Assert.Equal(498f, car.health); // a tenth of the 20-point shot
 		Assert.True(Stuff.car_canyellat_Player);
 	}
 }
