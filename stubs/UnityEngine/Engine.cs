@@ -111,7 +111,6 @@ namespace UnityEngine
 			Each("OnGUI");
 			RunCoroutines(2);
 			DestroyDue();
-			Input.EndFrame();
 			if (pendingLoad != null) { string n = pendingLoad; pendingLoad = null; LoadScene(n); }
 		}
 

@@ -12,32 +12,19 @@ namespace UnityEngine
 		public static int width = 1280, height = 720;
 	}
 
-	public enum KeyCode { Escape = 27, Space = 32, Mouse0 = 323 }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public struct Touch { public int fingerId, tapCount; public Vector2 position, deltaPosition; public float deltaTime; public TouchPhase phase; }
+	public enum KeyCode { Escape = 27, Space = 32 }
 
-	// the host presses keys: PressKey (down for the next frame only) or SetKey (held until released)
+	// the host presses keys: PressKey (down for the next frame only)
 	public static class Input
 	{
-		static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), pressed = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 		static HashSet<KeyCode> cur = new HashSet<KeyCode>(), prev = new HashSet<KeyCode>();
-		public static Vector3 mousePosition { get; set; }
-		public static Touch[] touches { get { return new Touch[0]; } }
-		public static int touchCount { get { return 0; } }
-		public static Touch GetTouch(int index) { throw new IndexOutOfRangeException("Index out of bounds."); }
 
 		public static void PressKey(KeyCode k) { pressed.Add(k); }
-		public static void SetKey(KeyCode k, bool down) { if (down) held.Add(k); else held.Remove(k); }
-		internal static void BeginFrame() { prev = cur; cur = new HashSet<KeyCode>(held); cur.UnionWith(pressed); pressed.Clear(); }
-		internal static void EndFrame() { }
-		internal static void Clear() { held.Clear(); pressed.Clear(); cur.Clear(); prev.Clear(); mousePosition = Vector3.zero; }
+		internal static void BeginFrame() { prev = cur; cur = new HashSet<KeyCode>(pressed); pressed.Clear(); }
+		internal static void Clear() { pressed.Clear(); cur.Clear(); prev.Clear(); }
 
-		public static bool GetKey(KeyCode k) { return cur.Contains(k); }
 		public static bool GetKeyDown(KeyCode k) { return cur.Contains(k) && !prev.Contains(k); }
-		public static bool GetKeyUp(KeyCode k) { return !cur.Contains(k) && prev.Contains(k); }
-		public static bool GetMouseButton(int b) { return GetKey(KeyCode.Mouse0 + b); }
-		public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
-		public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
 	}
 
 	// Load(name) asks the host's Engine.PrefabLoader once per name; without an answer the asset is a blank GameObject of that name
