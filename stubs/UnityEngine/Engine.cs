@@ -20,7 +20,7 @@ namespace UnityEngine
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<Invocation> invokes = new List<Invocation>();
 		internal static readonly List<KeyValuePair<Object, double>> destroyQueue = new List<KeyValuePair<Object, double>>();
-		internal static double time, unscaled, fixedTime, levelStart;
+		internal static double time, unscaled, fixedTime;
 		internal static float dt, timeScale = 1f, fixedDelta = 0.02f;
 		internal static long frame;
 		internal static bool inFixed, focusPending;
@@ -47,7 +47,6 @@ namespace UnityEngine
 			Console.WriteLine("Loading scene: " + name);
 			foreach (GameObject g in gos.ToArray()) if (g.transform.parentT == null && !g.keep) DestroyNow(g);
 			Application.loadedLevelName = name;
-			levelStart = time;
 			bool ok = false;
 			BeginLoad();
 			try { ok = SceneBuilder != null && SceneBuilder(name); }
@@ -126,7 +125,7 @@ namespace UnityEngine
 			foreach (GameObject g in assets) Drop(g);
 			gos.Clear(); assets.Clear(); comps.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); Exceptions.Clear();
 			Resources.cache.Clear();
-			time = unscaled = fixedTime = levelStart = 0; dt = 0; frame = 0; timeScale = 1f; fixedDelta = 0.02f; loadDepth = 0;
+			time = unscaled = fixedTime = 0; dt = 0; frame = 0; timeScale = 1f; fixedDelta = 0.02f; loadDepth = 0;
 			pendingLoad = null; QuitRequested = false; focusPending = false; inFixed = false;
 			Input.Clear(); Physics.Clear();
 			Application.loadedLevelName = ""; Application.systemLanguage = SystemLanguage.English;

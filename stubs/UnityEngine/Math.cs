@@ -231,13 +231,11 @@ namespace UnityEngine
 	public static class Random
 	{
 		static uint x, y, z, w;
-		static int seedValue;
 		static Random() { InitState(System.Environment.TickCount); } // from the clock: Unity seeds it differently at each start
 		public static void InitState(int s)
 		{
-			seedValue = s; x = (uint)s; y = x * 1812433253u + 1; z = y * 1812433253u + 1; w = z * 1812433253u + 1;
+			x = (uint)s; y = x * 1812433253u + 1; z = y * 1812433253u + 1; w = z * 1812433253u + 1;
 		}
-		public static int seed { get { return seedValue; } set { InitState(value); } }
 		static uint Next() { uint t = x ^ (x << 11); x = y; y = z; z = w; return w = w ^ (w >> 19) ^ t ^ (t >> 8); }
 		public static float value { get { return (Next() & 0x7FFFFF) / 8388607f; } }
 		public static float Range(float min, float max) { return min + (max - min) * value; }
