@@ -49,10 +49,10 @@ public static partial class Scenes
 		freePanel.thanks_label = Host.Make(BankRoot + "/Panel_freegold/Label_thanks", "UILabel");
 		freePanel.thanks_label.GetComponent<UILabel>().text = "+5000";
 
-		// the buttons that open the bank: top bar, side menu, the store's Bank, the store's and the mission panel's "add money", and the IAP chooser's three
+		// the buttons that open the bank: top bar, side menu, the store's Bank, the cash and gold confirmations' and the mission panel's "add money", and the IAP chooser's three
 		GameObject moneyConfirm = Host.Make(BankRoot + "/Panel_buy_confirmation", new string[0]), goldConfirm = Host.Make(BankRoot + "/Panel_buy_confirmation_gold", new string[0]);
 		string[] openers = { "Panel_topbar/Button_addmoney_topbar", "Panel_buttons/Button_bank", "Panel_store/Button_bank", "Panel_buy_confirmation/Button_add_money",
-			"Panel_mission/Button_add_money", "Panel_IAP/Button_IAP_bank", "Panel_IAP/Button_IAP_packs", "Panel_IAP/Button_free_gold" };
+			"Panel_buy_confirmation_gold/Button_add_money", "Panel_mission/Button_add_money", "Panel_IAP/Button_IAP_bank", "Panel_IAP/Button_IAP_packs", "Panel_IAP/Button_free_gold" };
 		foreach (string o in openers)
 		{
 			show_bank_open open = Host.Make(BankRoot + "/" + o, "show_bank_open").GetComponent<show_bank_open>();

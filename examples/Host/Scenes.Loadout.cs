@@ -67,7 +67,7 @@ public static partial class Scenes
 		lo.buy_screen_price = Host.FindAny(cg + "/Label_price").GetComponent<UILabel>();
 		lo.button_buy_yes = Host.FindAny(cg + "/button_yes");
 		lo.button_buy_no = Host.FindAny(cg + "/button_no");
-		lo.button_addmoney = Host.FindAny(cg + "/button_addmoney");
+		lo.button_addmoney = Host.FindAny(cg + "/Button_add_money");
 		lo.button_okay = Host.FindAny(cg + "/button_okay");
 		current_button_loadout fromMap = Get<current_button_loadout>(LoRoot + "/Panel_buttons/Button_loadout", "current_button_loadout");
 		current_button_loadout_fromMission fromMission = Get<current_button_loadout_fromMission>(LoRoot + "/Panel_mission/Button_loadout", "current_button_loadout_fromMission");

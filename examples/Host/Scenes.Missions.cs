@@ -50,7 +50,7 @@ public static partial class Scenes
 		GameObject screen = Host.Make(confirm, new string[0]);
 		UILabel text = Get<UILabel>(confirm + "/Label_text", "UILabel"), price = Get<UILabel>(confirm + "/Label_price", "UILabel");
 		buy_yes_gun_gold_ZO yes = Host.Make(confirm + "/button_yes", "UIButtonScale", "buy_yes_gun_gold_ZO").GetComponent<buy_yes_gun_gold_ZO>();
-		GameObject no = Host.Make(confirm + "/button_no", "UIButtonScale"), addmoney = Host.Make(confirm + "/button_addmoney", "UIButtonScale"), okay = Host.Make(confirm + "/button_okay", "UIButtonScale");
+		GameObject no = Host.Make(confirm + "/button_no", "UIButtonScale"), addmoney = Host.Make(confirm + "/Button_add_money", "UIButtonScale"), okay = Host.Make(confirm + "/button_okay", "UIButtonScale");
 		yes.buy_screen = screen;
 		yes.buy_screen_text = text;
 		yes.buy_screen_price = price;

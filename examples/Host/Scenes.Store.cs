@@ -237,10 +237,10 @@ public static partial class Scenes
 		UILabel goldText = StLabel(cg + "/Label_text"), goldPrice = StLabel(cg + "/Label_price");
 		buy_yes_gun_gold_ZO goldYes = Host.Make(cg + "/button_yes", "buy_yes_gun_gold_ZO").GetComponent<buy_yes_gun_gold_ZO>();
 		goldYes.buy_screen = gold; goldYes.buy_screen_text = goldText; goldYes.buy_screen_price = goldPrice;
-		texts.store_add_gold = StLabel(cg + "/button_addmoney/Label");
+		texts.store_add_gold = StLabel(cg + "/Button_add_money/Label");
 		texts.store_okay_gold = StLabel(cg + "/button_okay/Label");
 		foreach (string button in new[] { "/button_no", "/button_okay" }) Host.Make(cg + button, "buy_no").GetComponent<buy_no>().buy_screen = gold;
-		GameObject addGold = StAddMoney(cg + "/button_addmoney", gold, guns, armor, equipment, tech);
+		GameObject addGold = StAddMoney(cg + "/Button_add_money", gold, guns, armor, equipment, tech);
 		foreach (string path in new[] { g, a, e })
 		{
 			buy_store_item_gold buy = Host.Make(path + "/Buttons/Button_gold_buy", "buy_store_item_gold").GetComponent<buy_store_item_gold>();

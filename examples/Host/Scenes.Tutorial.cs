@@ -75,6 +75,7 @@ public static partial class Scenes
 		buy.ammo_label = Label(TutHud + "/Panel_weapon/Button_reload/Label_buyammo");
 		radio_outofammo_Tutorial outOfAmmo = Host.Make(TutHud + "/Panel_weapon/Label_ammo", "UILabel", "AudioSource", "radio_outofammo_Tutorial").GetComponent<radio_outofammo_Tutorial>();
 		outOfAmmo.label = Label(TutHud + "/Panel_weapon/Label_ammo");
+		gunScript.ammoDisplay = outOfAmmo.label;
 		outOfAmmo.buyammo_script = buy;
 		outOfAmmo.buyammo_scale = buy.GetComponent<UIButtonScale>();
 

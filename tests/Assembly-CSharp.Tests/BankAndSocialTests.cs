@@ -56,6 +56,11 @@ public class BankAndSocialTests
 		Assert.Equal(0, At("Panel_bank").x);
 		Assert.False(Host.FindAny(W + "Panel_buy_confirmation").activeSelf);
 		Assert.Equal("Panel_store", Stuff.store_back_button);
+		Host.Click(W + "Panel_bank/Button_close");
+		Host.Click(W + "UIPanel (Clipped View)/UIGrid/location_06_blocker"); // too little gold to unlock it
+		Host.Click(W + "Panel_buy_confirmation_gold/Button_add_money");
+		Assert.Equal(0, At("Panel_bank").x);
+		Assert.False(Host.FindAny(W + "Panel_buy_confirmation_gold").activeSelf);
 	}
 
 	[Fact]

@@ -8,6 +8,7 @@ public class TutorialTests
 	const string Hud = "NGUI_root/Camera/Anchor/";
 
 	static string Subtitle() { return GameObject.Find(Hud + "Panel/Subtitle").GetComponent<UILabel>().text; }
+	static string Ammo() { return GameObject.Find(Hud + "Panel_weapon/Label_ammo").GetComponent<UILabel>().text; }
 	static string Tour() { return GameObject.Find("Tutorial_warmap/subtitle").GetComponent<UILabel>().text; }
 
 	// a finger dragged px pixels right on the aim side of the screen
@@ -43,9 +44,13 @@ public class TutorialTests
 		Walk(5f);
 		Host.Wait(7f);
 		Assert.Equal(Language.Get("TUTORIAL_BUTTONBUYAMMO"), Subtitle());
+		Assert.Equal("0/0", Ammo()); // the picked-up gun comes empty: the out-of-ammo radio sees it
+		Assert.True(Stuff.out_of_ammo);
 		Host.Click(Hud + "Panel_weapon/Button_reload");
 		Host.Wait(6f);
 		Assert.Equal(Language.Get("TUTORIAL_GODOWNSTAIRS"), Subtitle());
+		Assert.Equal("10/0", Ammo());
+		Assert.False(Stuff.out_of_ammo);
 		Walk(12f);
 		Host.Wait(2f);
 		Assert.Equal(Language.Get("TUTORIAL_SHOOTZOMBIE"), Subtitle());
