@@ -52,6 +52,17 @@ public class MissionTests
 	}
 
 	[Fact]
+	public void TwoCopiesOfOneGunTakeTheDamageBoostOnce()
+	{
+		Enter("ATTACK", kit: () =>
+		{
+			Stuff.weapons_equipped[1] = "3454370";
+			Stuff.tech_slot_equipped[0] = "45387452";
+		});
+		Assert.Equal(25, Gun().damage);
+	}
+
+	[Fact]
 	public void NonStopWeaponGivesAmmoOnlyWithItsCodes()
 	{
 		Enter("ATTACK");

@@ -664,7 +664,7 @@ public void WeaponLoadout () {
             }
 
         }else{
-            is_single_weapon = false;
+            is_single_weapon = (GW_id_1 == GW_id_2);
             Stuff.only_used_oneweapon = false;
             
             Stuff.weaponID_used_single = weapons_ID_1;
