@@ -87,6 +87,16 @@ public class MissionTests
 	}
 
 	[Fact]
+	public void SurviveWonByKillsEndsAndPaysOnce()
+	{
+		Enter("SURVIVE");
+		Find<Zombie_Count>("_SuperSpawner").level_kills = 100;
+		Host.Wait(25f);
+		Assert.True(Stuff.mission_complete);
+		Assert.Equal(1, Stuff.mg_player_array[12]);
+	}
+
+	[Fact]
 	public void AttackFailsWhenPlayerDiesWithoutGold()
 	{
 		Enter("ATTACK");

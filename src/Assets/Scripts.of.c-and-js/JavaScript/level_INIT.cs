@@ -474,6 +474,7 @@ public class level_INIT : MonoBehaviour
 		{
 			Stuff.mission_complete = true;
 			Stuff.level_done_playing = true;
+			all_dead = true;
 			StartCoroutine (PlaySong ());
 		}
 		if (Stuff.mission_complete && !Stuff.level_done_playing && (Stuff.mission_type == "BOSS" || Stuff.mission_type == "GATHER"))
@@ -864,6 +865,10 @@ public class level_INIT : MonoBehaviour
 		}
 		Debug.Log ("HURT SOLDIER spawn");
 		rescue_soldier_pos_selected = UnityEngine.Random.Range (0, rescue_soldier_pos.Length);
+		for (int k = 0; k < rescue_soldier_pos.Length && rescue_soldier_pos_occuppied[rescue_soldier_pos_selected]; k++)
+		{
+			rescue_soldier_pos_selected = (rescue_soldier_pos_selected + 1) % rescue_soldier_pos.Length;
+		}
 		rescue_soldier_instance = UnityEngine.Object.Instantiate (rescue_soldier_prefab, rescue_soldier_pos[rescue_soldier_pos_selected].position, rescue_soldier_pos[rescue_soldier_pos_selected].rotation) as GameObject;
 		zombiecount.rescue_soldier_1 = rescue_soldier_instance.transform;
 		soldier_healthbar_pos = rescue_soldier_instance.transform.Find ("healthbar").position;
