@@ -157,6 +157,9 @@ public class mission_end_nextbutton : MonoBehaviour
     public virtual void CheckAchievements()
     {
         Debug.Log("Start CheckAchievements()");
+        Array.Resize(ref achievement_title, Math.Max(achievement_title.Length, achievement_count + Stuff.achievements.Length + 1));
+        Array.Resize(ref achievement_descrip, Math.Max(achievement_descrip.Length, achievement_count + Stuff.achievements.Length + 1));
+        Array.Resize(ref facebook_descrip, Math.Max(facebook_descrip.Length, achievement_count + Stuff.achievements.Length + 1));
 
         if (Stuff.mg_player_array[15] >= 5 && Stuff.achievements[45] == 0 && Stuff.achievements[46] == 0 && Stuff.achievements[47] == 0 && Stuff.achievements[48] == 0 && Stuff.achievements[49] == 0) { Stuff.achievements[45] = UnityEngine.Random.Range(10, 100); (achievement_count)++; achievement_title[achievement_count] = "Air Control Operator"; achievement_descrip[achievement_count] = "5 AIR STRIKES USED"; facebook_descrip[achievement_count] = ""; }
         if (Stuff.mg_player_array[15] >= 15 && Stuff.achievements[46] == 0 && Stuff.achievements[47] == 0 && Stuff.achievements[48] == 0 && Stuff.achievements[49] == 0) { Stuff.achievements[46] = UnityEngine.Random.Range(10, 100); (achievement_count)++; achievement_title[achievement_count] = "Communications Officer"; achievement_descrip[achievement_count] = "15 AIR STRIKES USED"; facebook_descrip[achievement_count] = ""; }
@@ -220,6 +223,7 @@ public class mission_end_nextbutton : MonoBehaviour
         if (achievement_count == 1) { title.text = "New Achievement!"; }
         else if (achievement_count == 2) { title.text = "2 New Achievements!"; }
         else if (achievement_count == 3) { title.text = "3 New Achievements!"; }
+        else if (achievement_count > 3) { title.text = achievement_count + " New Achievements!"; }
 
         if (achievement_title[1] != "") { achievement_banner_1.SetActiveRecursively(true); ach_title_1.text = achievement_title[1]; ach_descrip_1.text = achievement_descrip[1]; }
         if (achievement_title[2] != "") { achievement_banner_2.SetActiveRecursively(true); ach_title_2.text = achievement_title[2]; ach_descrip_2.text = achievement_descrip[2]; }
