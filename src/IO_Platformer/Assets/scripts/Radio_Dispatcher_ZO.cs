@@ -710,6 +710,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour
                 this.subtitle.text = Language.Get("SUBTITLES_TAKEOUT");
                 Stuff.new_subtitle = true;
                 this.audio.Play();
+                this.StartCoroutine_Auto((IEnumerator) this.TakeaBreath(0));
             }
             if (Stuff.defendtarget_25health && !this.defend_alert2_given && !this.audio.isPlaying)
             {
@@ -719,6 +720,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour
                 this.subtitle.text = Language.Get("SUBTITLES_TOOLATE");
                 Stuff.new_subtitle = true;
                 this.audio.Play();
+                this.StartCoroutine_Auto((IEnumerator) this.TakeaBreath(0));
             }
             if (Stuff.car_canyellat_Player && !this.sniper_yelled_at_player)
             {
@@ -746,10 +748,10 @@ public class Radio_Dispatcher_ZO : MonoBehaviour
                     Stuff.new_subtitle = true;
                     this.audio.Play();
                 }
+                this.StartCoroutine_Auto((IEnumerator) this.TakeaBreath(0));
             }
             if (!Stuff.car_canyellat_Player)
                 this.sniper_yelled_at_player = false;
-            this.StartCoroutine_Auto((IEnumerator) this.TakeaBreath(0));
         }
     }
     public virtual IEnumerator Praise()
@@ -1100,9 +1102,9 @@ public class Radio_Dispatcher_ZO : MonoBehaviour
     {     
         yield return new WaitForSeconds((float) 20);
         if (pickup_ID == this.gather_pickup_ID){
-            Stuff.radio_busy = true;
             this.audio.clip = this.gather_hurryup[0];
             if (!this.audio.isPlaying && !Stuff.mission_failed && !Stuff.mission_complete){
+                Stuff.radio_busy = true;
                 subtitle.text=Language.Get("SUBTITLES_GATHER_JUST_NEED");
                 Stuff.new_subtitle = true;
                 this.audio.Play();
@@ -1111,8 +1113,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour
         }
         yield return new WaitForSeconds((float) 20);
         if (pickup_ID == this.gather_pickup_ID){
-            Stuff.radio_busy = true;
             if (!this.audio.isPlaying && !Stuff.mission_failed && !Stuff.mission_complete){
+                Stuff.radio_busy = true;
                 this.audio.clip = this.gather_hurryup[1];
                 this.subtitle.text = Language.Get("SUBTITLES_GATHER_HURRY");
                 Stuff.new_subtitle = true;
