@@ -21,10 +21,21 @@ public class mission_end_achievement_checker : MonoBehaviour
     public virtual void Start()
     {
         achievement_count = 0;
+        achievement_title = Grow(achievement_title, Stuff.achievements.Length + 1);
+        achievement_descrip = Grow(achievement_descrip, Stuff.achievements.Length + 1);
+        facebook_descrip = Grow(facebook_descrip, Stuff.achievements.Length + 1);
         achievement_banner_1.SetActiveRecursively(false);
         achievement_banner_2.SetActiveRecursively(false);
         achievement_banner_3.SetActiveRecursively(false);
         ShowAchievements();
+    }
+
+    private static String[] Grow(String[] a, int length)
+    {
+        if (a.Length >= length) return a;
+        String[] b = new String[length];
+        for (int i = 0; i < length; i++) b[i] = i < a.Length ? a[i] : String.Empty;
+        return b;
     }
 
     public virtual void ShowAchievements()
@@ -537,7 +548,7 @@ public class mission_end_achievement_checker : MonoBehaviour
             achievement_descrip[achievement_count] = "50000 TOTAL KILLS";
             facebook_descrip[achievement_count] = "I just killed another enemy or two in Operation 7!";
         }
-        if (achievement_count == 1) title.text = "New Achievement!"; else if (achievement_count == 2) title.text = "2 New Achievements!"; else if (achievement_count == 3) title.text = "3 New Achievements!";
+        if (achievement_count == 1) title.text = "New Achievement!"; else if (achievement_count == 2) title.text = "2 New Achievements!"; else if (achievement_count == 3) title.text = "3 New Achievements!"; else if (achievement_count > 3) title.text = achievement_count + " New Achievements!";
         if (achievement_title[1] != String.Empty)
         {
             achievement_banner_1.SetActiveRecursively(true);

@@ -98,6 +98,20 @@ public class MissionEndTests
 	}
 
 	[Fact]
+	public void FourAchievementsAtOnceAreAllAwardedAndTheFirstThreeShown()
+	{
+		Game.New();
+		Stuff.mg_player_array[15] = 15; // two air-strike tiers
+		Stuff.mg_player_array[7] = 20; // Air Scout
+		Stuff.mg_player_array[2] = 40;
+		FinishMission(true, keep: true); // and Marine
+		string shown = Host.Show(Ach);
+		Assert.Contains(Ach + "/title: 4 New Achievements!", shown);
+		Assert.Contains(Ach + "/achievement_banner_3/title: Air Scout", shown);
+		Assert.InRange(Stuff.achievements[50], 10, 99);
+	}
+
+	[Fact]
 	public void NextRecomputesLevelSavesAndReturnsToWarMap()
 	{
 		FinishMission(true); // 900 + 244 XP: level 2 -> 3
