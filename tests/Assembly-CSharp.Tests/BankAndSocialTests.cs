@@ -1,4 +1,4 @@
-// Bank, IAP packs, billing (issue 5); ads, rewarded video, social buttons, Play Games, exit dialog, replays, promo code, daily gift (issue 11).
+// Bank, IAP packs, billing; ads, rewarded video, social buttons, Play Games, exit dialog, replays, promo code, daily gift.
 using System;
 using System.IO;
 using System.Net;
