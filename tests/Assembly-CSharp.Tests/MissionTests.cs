@@ -189,6 +189,8 @@ public class MissionTests
 		Assert.Equal(100f, Health().health);
 		Assert.Equal(new[] { 0, 10000 - 2869, 1 }, new[] { Stuff.tech_inv[0], Stuff.tech_inv_check[0], Stuff.level_medkits_used });
 		Host.Click(Hud + "Panel_top/Button_airstrike");
+		Host.Wait(0.3f);
+		Host.Click(Hud + "Panel_top/Button_airstrike");
 		Host.Wait(1.1f);
 		Assert.Equal(new[] { 0, 1 }, new[] { Stuff.tech_inv[1], Stuff.level_airstrikes_used });
 		Host.Click(Hud + "Panel_top/button0");

@@ -17,12 +17,12 @@ public class button_airstrike : MonoBehaviour {
 	
 	public IEnumerator OnClick() {
 		if ( Stuff.tech_inv[1] > 0 && Stuff.paused == false ) {
+			Stuff.tech_inv[1] = Stuff.tech_inv[1] - 1;
+			Stuff.tech_inv_check[1] = Stuff.tech_inv_check[1] - 2869;
 			audio.Play();
 			yield return new WaitForSeconds (1);
 			levelInit.missle_run_count = 0;
 			levelInit.airstrike = true;
-			Stuff.tech_inv[1] = Stuff.tech_inv[1] - 1;
-			Stuff.tech_inv_check[1] = Stuff.tech_inv_check[1] - 2869;
 			Stuff.level_airstrikes_used ++;
 			label.text = string.Empty +  Stuff.tech_inv[1];
 		}
